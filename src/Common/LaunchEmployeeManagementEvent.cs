@@ -1,0 +1,9 @@
+namespace ZenleZo.Common
+{
+    public class LaunchEmployeeManagementEvent
+    {
+        public LaunchEmployeeManagementEvent() 
+        { 
+        }
+    }
+}

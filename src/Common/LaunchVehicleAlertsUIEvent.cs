@@ -1,0 +1,7 @@
+namespace ZenleZo.Common
+{
+    public class LaunchVehicleAlertsUIEvent
+    {
+        public int SelectedVehicleSalesEntryId { get; set; }
+    }
+}

@@ -1,0 +1,8 @@
+namespace ZenleZo.Common
+{
+    public class LoadCitEntryEvent
+    {
+        public int CitSalesEntryId { get; set; }
+        public bool IsOriginCit { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace ZenleZo.Common
+{
+    public class LoadSalesAlertEvent
+    {        
+        public int SalesEntryId { get; set; }
+    }
+}
