@@ -1,14 +1,5 @@
 using Cydevex_Dalverex_Common;
-using Cydevex_Dalverex_Common.Excel.Charting;
-using Cydevex_Dalverex_Common.Excel.Charting.Models;
-using Cydevex_Dalverex_Common.ExceptionHandling;
-using ZenleZo.Analysis.Jobs;
 using ZenleZo.Common;
-using ZenleZo.DAL.Upload;
-using ZenleZo.Jobs;
-using ZenleZo.Models.Common;
-using ZenleZo.QualityControl;
-using ZenleZo.Upload;
 using Office = Microsoft.Office.Core;
 using Microsoft.Office.Tools.Ribbon;
 using Microsoft.Office.Interop.Excel;

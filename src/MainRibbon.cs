@@ -7,6 +7,12 @@ using System.Collections.Generic;
 using System.Threading.Tasks;
 using Cydevex_Dalverex_Common;
 using Microsoft.Office.Interop.Excel;
+using Evrinix_Common.Infrastructure;
+using System.Data;
+using System.Linq;
+using ZenleZo.DAL;
+using ZenleZo.Properties;
+using Excel = Microsoft.Office.Interop.Excel;
 
 namespace ZenleZo
 {
@@ -207,5 +213,419 @@ namespace ZenleZo
             }
         }
 
+        private static readonly Dictionary<string, RadarTab> sheetTabs = new Dictionary<string, RadarTab>
+        {
+            { Constants.VEHICLE_MANAGEMENT_WORKSHEET_INTERNAL_NAME, RadarTab.VehicleManagement },
+            { Constants.VEHICLE_MANAGER_REPORT_WORKSHEET_INTERNAL_NAME, RadarTab.ManagerReport },
+            { Constants.VEHICLE_SALES_LEADERBOARD_WORKSHEET_INTERNAL_NAME, RadarTab.VehicleLeaderboardReport },
+            { Constants.VEHICLE_GP_DETAILS_WORKSHEET_INTERNAL_NAME, RadarTab.GpDetails },
+            { Constants.VEHICLE_FINANCE_LEADERBOARD_WORKSHEET_INTERNAL_NAME, RadarTab.FinanceLeaderboardReport },
+            { Constants.DAILY_SALES_UPDATE_WORKSHEET_INTERNAL_NAME, RadarTab.DailySales },
+            { Constants.DAILY_SALES_LEADERBOARD_WORKSHEET_INTERNAL_NAME, RadarTab.Leaderboard },
+            { Constants.CIT_WORKSHEET_INTERNAL_NAME, RadarTab.Cit },
+            { Constants.COMMISSION_PAYROLL_WORKSHEET_INTERNAL_NAME, RadarTab.CommissionPayroll },
+            { Constants.COMMISSION_DRILLDOWN_WORKSHEET_INTERNAL_NAME, RadarTab.CommissionDrilldown },
+        };
+
+        private Excel.Shape picVhSales;
+        private Excel.Shape picGm;
+        private Excel.Shape picItemsSold;
+        private Excel.Shape picTechnician;
+
+        private RadarMessageService Messages => EvrinixContainer.Get<RadarMessageService>();
+
+        /// <summary>
+        /// Maps the Radar workbook's dashboard pictures and shows the Radar tab.
+        /// </summary>
+        internal void MapWorkbook()
+        {
+            var shapes = GlobalAssets.HomeChartsWorksheet.Shapes;
+            picVhSales = shapes.Item("picVhSales");
+            picGm = shapes.Item("picGm");
+            picItemsSold = shapes.Item("picItemsSold");
+            picTechnician = shapes.Item("picTechnician");
+            ShowTab(RadarTab.Radar);
+        }
+
+        /// <summary>
+        /// Shows the tab of the worksheet with the given internal name; a sheet with no tab of its own shows the Radar tab.
+        /// </summary>
+        internal void ShowSheetTab(string internalName)
+        {
+            ShowTab(sheetTabs.TryGetValue(internalName, out var radarTab) ? radarTab : RadarTab.Radar);
+        }
+
+        /// <summary>
+        /// Shows the tab of the given screen and hides the other screen tabs.
+        /// </summary>
+        private void ShowTab(RadarTab radarTab)
+        {
+            var tabs = new Dictionary<RadarTab, RibbonTab>
+            {
+                { RadarTab.Radar, tabRadar },
+                { RadarTab.VehicleManagement, tabVehicleMgmt },
+                { RadarTab.ManagerReport, tabManagerReport },
+                { RadarTab.VehicleLeaderboardReport, tabVehicleLeaderboard },
+                { RadarTab.GpDetails, tabGpDetails },
+                { RadarTab.FinanceLeaderboardReport, tabFILeaderboard },
+                { RadarTab.DailySales, tabDailySales },
+                { RadarTab.Leaderboard, tabLeaderboard },
+                { RadarTab.Cit, tabCit },
+                { RadarTab.CommissionPayroll, tabCommissionPayroll },
+                { RadarTab.CommissionDrilldown, tabCommissionDrilldown },
+            };
+            foreach (var tab in tabs)
+                tab.Value.Visible = tab.Key == radarTab;
+        }
+
+        /// <summary>
+        /// Renders a dashboard chart from a table: the header as its title, the Store column as its categories
+        /// and a series for each series column (by default the columns named after the first), named by columnNames.
+        /// </summary>
+        private void RenderAnalyticsChart(ChartObject chart, string header, ListObject listObject, List<string> columnNames, List<string> seriesColumnNames)
+        {
+            var table = listObject.ReadTable();
+            var seriesColumns = seriesColumnNames ?? columnNames.Skip(1).ToList();
+            chart.Chart.HasTitle = true;
+            chart.Chart.ChartTitle.Text = header;
+
+            var seriesCollection = chart.Chart.SeriesCollection();
+            while (seriesCollection.Count > 0)
+                seriesCollection.Item(1).Delete();
+            for (int i = 0; i < seriesColumns.Count; i++)
+            {
+                var series = seriesCollection.NewSeries();
+                series.Name = columnNames[i + 1];
+                series.XValues = table.Rows.Cast<DataRow>().Select(r => r["Store"]).ToArray();
+                series.Values = table.Rows.Cast<DataRow>().Select(r => r[seriesColumns[i]]).ToArray();
+            }
+        }
+
+        /// <summary>
+        /// Fills a drop-down with items labelled and tagged as given.
+        /// </summary>
+        private void FillDropDown<T>(RibbonDropDown dropDown, IEnumerable<T> items, Func<T, string> label, Func<T, object> tag)
+        {
+            dropDown.Items.Clear();
+            foreach (var item in items)
+            {
+                var dropDownItem = Factory.CreateRibbonDropDownItem();
+                dropDownItem.Label = label(item);
+                dropDownItem.Tag = tag(item);
+                dropDown.Items.Add(dropDownItem);
+            }
+        }
+
+        private void MainRibbon_Load(object sender, RibbonUIEventArgs e)
+        {
+            var repository = new StoreRepository();
+            try
+            {
+                var stores = repository.GetStores();
+                foreach (var dropDown in new[] { ddVhMgmtStores, ddGpDtlStores, ddDailSalesStores, ddCitStores, ddCommPayrollStores, ddCommDdStores })
+                    FillDropDown(dropDown, stores, s => s.Name, s => s.Id);
+            }
+            catch (Exception ex)
+            {
+                Messages.Show(string.Format(Resources.StoreLoadingErrorMessage, ex.Message));
+            }
+
+            try
+            {
+                var departments = repository.GetDepartments();
+                foreach (var dropDown in new[] { ddDailySalesDepartments, ddLeaderboardDepartments })
+                    FillDropDown(dropDown, departments, d => d.Name, d => d.Code);
+            }
+            catch (Exception ex)
+            {
+                Messages.Show(string.Format(Resources.DepartmentLoadingErrorMessage, ex.Message));
+            }
+
+            FillDropDown(ddTypeOfSale, new[] { Constants.ALL_ENTITIES_NAME, "New", "Used" }, t => t, t => t);
+        }
+
+        private void btnVehicleSalesEntryNav_Click(object sender, RibbonControlEventArgs e)
+        {
+            GlobalAssets.VehicleManagementWorksheet.Activate();
+        }
+
+        private void btnVehicleSalesManagerRptNav_Click(object sender, RibbonControlEventArgs e)
+        {
+            GlobalAssets.VehicleManagerReportWorksheet.Activate();
+        }
+
+        private void btnVehicleSalesLeaderboardNav_Click(object sender, RibbonControlEventArgs e)
+        {
+            GlobalAssets.VehicleSalesLeaderboardWorksheet.Activate();
+        }
+
+        private void btnFnILeaderboardNav_Click(object sender, RibbonControlEventArgs e)
+        {
+            GlobalAssets.VehicleFinanceLeaderboardWorksheet.Activate();
+        }
+
+        private void btnLeaderboardDailySalesNav_Click(object sender, RibbonControlEventArgs e)
+        {
+            GlobalAssets.DailySalesUpdateWorksheet.Activate();
+        }
+
+        private void btnDailySalesLeaderboardNav_Click(object sender, RibbonControlEventArgs e)
+        {
+            GlobalAssets.DailySalesLeaderboardWorksheet.Activate();
+        }
+
+        private void btnContractsInTransitNavigation_Click(object sender, RibbonControlEventArgs e)
+        {
+            GlobalAssets.CitWorksheet.Activate();
+        }
+
+        private void btnCommDdNavigatePayroll_Click(object sender, RibbonControlEventArgs e)
+        {
+            GlobalAssets.CommissionPayrollWorksheet.Activate();
+        }
+
+        private void btnCommPayrollNavigateDd_Click(object sender, RibbonControlEventArgs e)
+        {
+            GlobalAssets.CommissionDrilldownWorksheet.Activate();
+        }
+
+        private void btnVehicleEntryCalStart_Click(object sender, RibbonControlEventArgs e)
+        {
+            CalendarDialog.PickDate(txtStartDate);
+        }
+
+        private void btnVehicleEntryCalEnd_Click(object sender, RibbonControlEventArgs e)
+        {
+            CalendarDialog.PickDate(txtEndDate);
+        }
+
+        private void btnMgrRptStartDate_Click(object sender, RibbonControlEventArgs e)
+        {
+            CalendarDialog.PickDate(txtMgrRptStartDate);
+        }
+
+        private void btnMgrRptEndDate_Click(object sender, RibbonControlEventArgs e)
+        {
+            CalendarDialog.PickDate(txtMgrRptEndDate);
+        }
+
+        private void btnLbCalStartDate_Click(object sender, RibbonControlEventArgs e)
+        {
+            CalendarDialog.PickDate(txtVhLbStartDate);
+        }
+
+        private void btnLbCalEndDate_Click(object sender, RibbonControlEventArgs e)
+        {
+            CalendarDialog.PickDate(txtVhLbEndDate);
+        }
+
+        private void btnGpDtlsStartDate_Click(object sender, RibbonControlEventArgs e)
+        {
+            CalendarDialog.PickDate(txtGpDtlsStartDate);
+        }
+
+        private void btnGpDtlsEndDate_Click(object sender, RibbonControlEventArgs e)
+        {
+            CalendarDialog.PickDate(txtGpDtlsEndDate);
+        }
+
+        private void btnFiLbStartDate_Click(object sender, RibbonControlEventArgs e)
+        {
+            CalendarDialog.PickDate(txtFiLbStartDate);
+        }
+
+        private void btnFiLbEndDate_Click(object sender, RibbonControlEventArgs e)
+        {
+            CalendarDialog.PickDate(txtFiLbEndDate);
+        }
+
+        private void btnDailySalesDate_Click(object sender, RibbonControlEventArgs e)
+        {
+            CalendarDialog.PickDate(txtDsDate);
+        }
+
+        private void btnLbStartDate_Click(object sender, RibbonControlEventArgs e)
+        {
+            CalendarDialog.PickDate(txtLbStartDate);
+        }
+
+        private void btnLbEndDate_Click(object sender, RibbonControlEventArgs e)
+        {
+            CalendarDialog.PickDate(txtLbEndDate);
+        }
+
+        private void btnCitStartDate_Click(object sender, RibbonControlEventArgs e)
+        {
+            CalendarDialog.PickDate(txtCitStartDate);
+        }
+
+        private void btnCitEndDate_Click(object sender, RibbonControlEventArgs e)
+        {
+            CalendarDialog.PickDate(txtCitEndDate);
+        }
+
+        private void btnCommPayrollStartDate_Click(object sender, RibbonControlEventArgs e)
+        {
+            CalendarDialog.PickDate(txtCommPayrollStartDate);
+        }
+
+        private void btnCommPayrollEndDate_Click(object sender, RibbonControlEventArgs e)
+        {
+            CalendarDialog.PickDate(txtCommPayrollEndDate);
+        }
+
+        private void btnCommDdStartDate_Click(object sender, RibbonControlEventArgs e)
+        {
+            CalendarDialog.PickDate(txtCommDdStartDate);
+        }
+
+        private void btnCommDdEndDate_Click(object sender, RibbonControlEventArgs e)
+        {
+            CalendarDialog.PickDate(txtCommDdEndDate);
+        }
+
+        private void btnAddNewSale_Click(object sender, RibbonControlEventArgs e)
+        {
+        }
+
+        private void btnAlerts_Click(object sender, RibbonControlEventArgs e)
+        {
+        }
+
+        private void btnAnalyticsRefreshAll_Click(object sender, RibbonControlEventArgs e)
+        {
+        }
+
+        private void btnChangePassword_Click(object sender, RibbonControlEventArgs e)
+        {
+        }
+
+        private void btnCommDdLoadReport_Click(object sender, RibbonControlEventArgs e)
+        {
+        }
+
+        private void btnCommDdPdf_Click(object sender, RibbonControlEventArgs e)
+        {
+        }
+
+        private void btnCommDdPrint_Click(object sender, RibbonControlEventArgs e)
+        {
+        }
+
+        private void btnCommPayrollLoadDdReport_Click(object sender, RibbonControlEventArgs e)
+        {
+        }
+
+        private void btnCommPayrollLoadReport_Click(object sender, RibbonControlEventArgs e)
+        {
+        }
+
+        private void btnCommPayrollPdf_Click(object sender, RibbonControlEventArgs e)
+        {
+        }
+
+        private void btnCommPayrollPrint_Click(object sender, RibbonControlEventArgs e)
+        {
+        }
+
+        private void btnEditCit_Click(object sender, RibbonControlEventArgs e)
+        {
+        }
+
+        private void btnEditSelectedSale_Click(object sender, RibbonControlEventArgs e)
+        {
+        }
+
+        private void btnFiLbLoadReport_Click(object sender, RibbonControlEventArgs e)
+        {
+        }
+
+        private void btnGpDtlsEditSale_Click(object sender, RibbonControlEventArgs e)
+        {
+        }
+
+        private void btnGpDtlsLoadSales_Click(object sender, RibbonControlEventArgs e)
+        {
+        }
+
+        private void btnLbLoadReport_Click(object sender, RibbonControlEventArgs e)
+        {
+        }
+
+        private void btnLoadCitList_Click(object sender, RibbonControlEventArgs e)
+        {
+        }
+
+        private void btnLoadDailySalesEntries_Click(object sender, RibbonControlEventArgs e)
+        {
+        }
+
+        private void btnLoadManagerReport_Click(object sender, RibbonControlEventArgs e)
+        {
+        }
+
+        private void btnLoadSalesList_Click(object sender, RibbonControlEventArgs e)
+        {
+        }
+
+        private void btnLogin_Click(object sender, RibbonControlEventArgs e)
+        {
+        }
+
+        private void btnLogout_Click(object sender, RibbonControlEventArgs e)
+        {
+        }
+
+        private void btnManageEmployees_Click(object sender, RibbonControlEventArgs e)
+        {
+        }
+
+        private void btnPrintAllReports_Click(object sender, RibbonControlEventArgs e)
+        {
+        }
+
+        private void btnPrintAndSaveToPdf_Click(object sender, RibbonControlEventArgs e)
+        {
+        }
+
+        private void btnSalesLbLoadReport_Click(object sender, RibbonControlEventArgs e)
+        {
+        }
+
+        private void btnSaveDailySalesEntries_Click(object sender, RibbonControlEventArgs e)
+        {
+        }
+
+        private void btnSaveReportsToPdf_Click(object sender, RibbonControlEventArgs e)
+        {
+        }
+
+        private void btnUserMgmt_Click(object sender, RibbonControlEventArgs e)
+        {
+        }
+
+        private void ddCitDataSetView_SelectionChanged(object sender, RibbonControlEventArgs e)
+        {
+        }
+
+        private void ddCommDdId_SelectionChanged(object sender, RibbonControlEventArgs e)
+        {
+        }
+
+        private void ddCommDdSalesperson_SelectionChanged(object sender, RibbonControlEventArgs e)
+        {
+        }
+
+        private void ddCommDdStores_SelectionChanged(object sender, RibbonControlEventArgs e)
+        {
+        }
+
+        private void ddDailySalesStores_SelectionChanged(object sender, RibbonControlEventArgs e)
+        {
+        }
+
+        private void ddLeaderboardDepartments_SelectionChanged(object sender, RibbonControlEventArgs e)
+        {
+        }
     }
 }

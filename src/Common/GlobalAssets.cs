@@ -77,8 +77,8 @@ namespace ZenleZo.Common
                 get
                 {
                     string loName = "tblLeaderboard" +
-                    (yearType == LeaderboardYearType.Current ? "CY" : "PY") +
-                    (salespersonType == LeaderboardSalespersonType.Active ? "_A" : "_U") +
+                    (yearType == LeaderboardYearType.CurrentYear ? "CY" : "PY") +
+                    (salespersonType == LeaderboardSalespersonType.Assigned ? "_A" : "_U") +
                     (dept == LeaderboardDepartment.GeneralMerchandise ? "_GM" :
                     (dept == LeaderboardDepartment.Online ? "_Online" :
                     (dept == LeaderboardDepartment.PartsOtc ? "_Parts" :

@@ -1,0 +1,6 @@
+namespace ZenleZo.EmployeeManagement
+{
+    public class EmployeeManagementViewModel
+    {
+    }
+}

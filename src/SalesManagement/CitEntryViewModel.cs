@@ -1,0 +1,6 @@
+namespace ZenleZo.SalesManagement
+{
+    public class CitEntryViewModel
+    {
+    }
+}
