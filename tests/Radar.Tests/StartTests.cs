@@ -24,15 +24,22 @@ namespace Radar.Tests
         public void AWorkbookWithoutTheRadarPropertyIsLeftAlone()
         {
             var host = RadarSession.Host;
+            RadarSession.Run("sheet ws_Home");
             var other = host.Application.Workbooks.Open(System.IO.Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "Radar.workbook.xml"));
             var property = other.CustomDocumentProperties.Cast<Microsoft.Office.Core.DocumentProperty>().First();
             property.Name = "Other";
-            other.Activate();
-            WorkbookUtilities.GetInternalSheet(other, "wsData_Cit").Activate();
+            try
+            {
+                other.Activate();
+                WorkbookUtilities.GetInternalSheet(other, "wsData_Cit").Activate();
 
-            Assert.Same(host.Workbook, GlobalAssets.Workbook);
-            Assert.False(RadarSession.Ribbon.tabCit.Visible);
-            host.Workbook.Activate();
+                Assert.Same(host.Workbook, GlobalAssets.Workbook);
+                Assert.False(RadarSession.Ribbon.tabCit.Visible);
+            }
+            finally
+            {
+                host.Workbook.Activate();
+            }
         }
 
         [Fact]
