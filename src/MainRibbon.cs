@@ -316,6 +316,35 @@ namespace ZenleZo
             }
         }
 
+        /// <summary>
+        /// Shows the Radar tab's groups beyond Access Mgmt only while a user is signed in, and refreshes the dashboard on sign-in.
+        /// </summary>
+        private async void ApplicationSession_LoggedInUserChanged(object sender, EventArgs e)
+        {
+            foreach (var group in tabRadar.Groups.Where(g => g != group5))
+                group.Visible = ApplicationSession.LoggedInUser != null;
+            if (ApplicationSession.LoggedInUser != null && GlobalAssets.Workbook != null)
+                await RefreshDashboardAsync();
+        }
+
+        /// <summary>
+        /// Loads the dashboard's tables for all stores, month to date, and renders its charts.
+        /// </summary>
+        private async Task RefreshDashboardAsync()
+        {
+            try
+            {
+                foreach (var table in new AnalyticsRepository().GetDashboard(DateTime.Today))
+                    GlobalAssets.HomeChartsWorksheet.ListObjects[table.TableName].WriteTable(table);
+            }
+            catch (Exception)
+            {
+                Messages.Show(Resources.AnalyticsLoadingErrorMessage);
+                return;
+            }
+            await RenderAnalyticsChartsAsync();
+        }
+
         private void MainRibbon_Load(object sender, RibbonUIEventArgs e)
         {
             var repository = new StoreRepository();
@@ -342,6 +371,9 @@ namespace ZenleZo
             }
 
             FillDropDown(ddTypeOfSale, new[] { Constants.ALL_ENTITIES_NAME, "New", "Used" }, t => t, t => t);
+
+            ApplicationSession.LoggedInUserChanged += ApplicationSession_LoggedInUserChanged;
+            ApplicationSession_LoggedInUserChanged(this, EventArgs.Empty);
         }
 
         private void btnVehicleSalesEntryNav_Click(object sender, RibbonControlEventArgs e)
@@ -492,12 +524,14 @@ namespace ZenleZo
         {
         }
 
-        private void btnAnalyticsRefreshAll_Click(object sender, RibbonControlEventArgs e)
+        private async void btnAnalyticsRefreshAll_Click(object sender, RibbonControlEventArgs e)
         {
+            await RefreshDashboardAsync();
         }
 
         private void btnChangePassword_Click(object sender, RibbonControlEventArgs e)
         {
+            SignInDialogs.ChangePassword();
         }
 
         private void btnCommDdLoadReport_Click(object sender, RibbonControlEventArgs e)
@@ -570,10 +604,12 @@ namespace ZenleZo
 
         private void btnLogin_Click(object sender, RibbonControlEventArgs e)
         {
+            SignInDialogs.LogIn();
         }
 
         private void btnLogout_Click(object sender, RibbonControlEventArgs e)
         {
+            ApplicationSession.LogOut();
         }
 
         private void btnManageEmployees_Click(object sender, RibbonControlEventArgs e)
@@ -602,6 +638,7 @@ namespace ZenleZo
 
         private void btnUserMgmt_Click(object sender, RibbonControlEventArgs e)
         {
+            SignInDialogs.ManageUsers();
         }
 
         private void ddCitDataSetView_SelectionChanged(object sender, RibbonControlEventArgs e)

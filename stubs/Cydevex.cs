@@ -56,19 +56,3 @@ namespace Cydevex_Dalverex_Common
         }
     }
 }
-
-namespace Cydevex_Dalverex_Common
-{
-    public class User
-    {
-        public string Name { get; set; }
-        public List<string> Roles { get; set; } = new List<string>();
-
-        public bool HasRole(string role) => Roles.Contains(role);
-    }
-
-    public static class ApplicationSession
-    {
-        public static User LoggedInUser { get; set; }
-    }
-}

@@ -100,7 +100,10 @@ namespace RadarHost
             return Controls.OfType<T>().FirstOrDefault(c => c.Name == name) ?? throw new ArgumentException("no " + typeof(T).Name + " named " + name);
         }
 
-        private void OnUiThread(Action action)
+        /// <summary>
+        /// Runs an action on the host's UI thread to its end, async handlers included.
+        /// </summary>
+        public void OnUiThread(Action action)
         {
             var previous = SynchronizationContext.Current;
             SynchronizationContext.SetSynchronizationContext(uiContext);

@@ -29,7 +29,7 @@ namespace Radar.Tests
         });
 
         public static Host Host => host.Value;
-        internal static MainRibbon Ribbon => Globals.Ribbons.MainRibbon;
+        internal static MainRibbon Ribbon => Host == null ? null : Globals.Ribbons.MainRibbon;
         public static RecordingMessageService Messages => (RecordingMessageService)EvrinixContainer.Get<RadarMessageService>();
 
         /// <summary>
