@@ -45,7 +45,7 @@ namespace ZenleZo.Common
 
             int firstRow = values.GetLowerBound(0), firstColumn = values.GetLowerBound(1);
             for (int c = firstColumn; c <= values.GetUpperBound(1); c++)
-                table.Columns.Add(Convert.ToString(values[firstRow, c]));
+                table.Columns.Add(Convert.ToString(values[firstRow, c]), typeof(object));
             for (int r = firstRow + 1; r <= values.GetUpperBound(0); r++)
             {
                 var row = table.NewRow();
