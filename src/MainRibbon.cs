@@ -345,6 +345,63 @@ namespace ZenleZo
             await RenderAnalyticsChartsAsync();
         }
 
+        /// <summary>
+        /// Reads a tab's Start Date and End Date boxes; tells the user when either is empty or holds no date.
+        /// </summary>
+        private bool TryReadDates(RibbonEditBox startDateBox, RibbonEditBox endDateBox, out DateTime startDate, out DateTime endDate)
+        {
+            var start = RibbonDates.Read(startDateBox);
+            var end = endDateBox == null ? start : RibbonDates.Read(endDateBox);
+            startDate = start ?? DateTime.MinValue;
+            endDate = end ?? DateTime.MinValue;
+            if (start.HasValue && end.HasValue)
+                return true;
+            Messages.Show(Resources.VehicleSalesFiGpTotalCustomInvalidInputErrorMessage);
+            return false;
+        }
+
+        /// <summary>
+        /// Runs a report's load; tells the user its error message with the failure when it fails.
+        /// </summary>
+        private bool RunReport(Action load, string errorMessage)
+        {
+            try
+            {
+                load();
+                return true;
+            }
+            catch (Exception ex)
+            {
+                Messages.Show(string.Format(errorMessage, ex.Message));
+                return false;
+            }
+        }
+
+        /// <summary>
+        /// The id (Tag) of a drop-down's chosen item.
+        /// </summary>
+        private static int SelectedId(RibbonDropDown dropDown)
+        {
+            return Convert.ToInt32(dropDown.SelectedItem.Tag);
+        }
+
+        /// <summary>
+        /// The id in the first column of the table row that holds the active cell, or null when the active cell is outside the table's rows.
+        /// </summary>
+        private static int? SelectedRowId(Excel.ListObject listObject)
+        {
+            var body = listObject.DataBodyRange;
+            var cell = body == null ? null : GlobalAssets.Application.Intersect(GlobalAssets.Application.ActiveCell, body);
+            if (cell == null)
+                return null;
+            return Convert.ToInt32(((Excel.Range)body.Cells[cell.Row - body.Row + 1, 1]).Value2);
+        }
+
+        private static void Publish<T>(T message)
+        {
+            EvrinixContainer.Get<IEventAggregator>().Publish(message);
+        }
+
         private void MainRibbon_Load(object sender, RibbonUIEventArgs e)
         {
             var repository = new StoreRepository();
@@ -518,10 +575,14 @@ namespace ZenleZo
 
         private void btnAddNewSale_Click(object sender, RibbonControlEventArgs e)
         {
+            Publish(new LaunchVehicleSalesUIEvent { SelectedStoreId = SelectedId(ddVhMgmtStores), SelectedStoreName = ddVhMgmtStores.SelectedItem.Label });
         }
 
         private void btnAlerts_Click(object sender, RibbonControlEventArgs e)
         {
+            var saleId = SelectedRowId(GlobalAssets.VehicleSalesListObject);
+            if (saleId.HasValue)
+                Publish(new LaunchVehicleAlertsUIEvent { SelectedVehicleSalesEntryId = saleId.Value });
         }
 
         private async void btnAnalyticsRefreshAll_Click(object sender, RibbonControlEventArgs e)
@@ -568,18 +629,30 @@ namespace ZenleZo
 
         private void btnEditSelectedSale_Click(object sender, RibbonControlEventArgs e)
         {
+            var saleId = SelectedRowId(GlobalAssets.VehicleSalesListObject);
+            if (saleId.HasValue)
+                Publish(new LaunchVehicleSalesUIEvent { SelectedVehicleSalesEntryId = saleId, SelectedStoreId = SelectedId(ddVhMgmtStores), SelectedStoreName = ddVhMgmtStores.SelectedItem.Label });
         }
 
         private void btnFiLbLoadReport_Click(object sender, RibbonControlEventArgs e)
         {
+            if (TryReadDates(txtFiLbStartDate, txtFiLbEndDate, out var startDate, out var endDate))
+                RunReport(() => GlobalAssets.FinanceLeaderboardListObject.WriteTable(new VehicleSalesRepository().GetFinanceLeaderboard(startDate, endDate)),
+                          Resources.VehicleFinanceLeaderboardReportLoadingErrorMessage);
         }
 
         private void btnGpDtlsEditSale_Click(object sender, RibbonControlEventArgs e)
         {
+            var saleId = SelectedRowId(GlobalAssets.GpDetailListObject);
+            if (saleId.HasValue)
+                Publish(new LaunchVehicleSalesUIEvent { SelectedVehicleSalesEntryId = saleId, SelectedStoreId = SelectedId(ddGpDtlStores), SelectedStoreName = ddGpDtlStores.SelectedItem.Label });
         }
 
         private void btnGpDtlsLoadSales_Click(object sender, RibbonControlEventArgs e)
         {
+            if (TryReadDates(txtGpDtlsStartDate, txtGpDtlsEndDate, out var startDate, out var endDate))
+                RunReport(() => GlobalAssets.GpDetailListObject.WriteTable(new VehicleSalesRepository().GetSales(SelectedId(ddGpDtlStores), startDate, endDate, ddTypeOfSale.SelectedItem.Label)),
+                          Resources.VehicleGpDetailsReportLoadingErrorMessage);
         }
 
         private void btnLbLoadReport_Click(object sender, RibbonControlEventArgs e)
@@ -596,10 +669,21 @@ namespace ZenleZo
 
         private void btnLoadManagerReport_Click(object sender, RibbonControlEventArgs e)
         {
+            if (!TryReadDates(txtMgrRptStartDate, txtMgrRptEndDate, out var startDate, out var endDate))
+                return;
+            var repository = new VehicleSalesRepository();
+            RunReport(() =>
+            {
+                GlobalAssets.ConsolidatedSalesListObject.WriteTable(repository.GetSalespersonSummary(startDate, endDate));
+                GlobalAssets.ConsolidatedFinanceListObject.WriteTable(repository.GetFinanceSummary(startDate, endDate));
+            }, Resources.VehicleManagerReportLoadingErrorMessage);
         }
 
         private void btnLoadSalesList_Click(object sender, RibbonControlEventArgs e)
         {
+            if (TryReadDates(txtStartDate, txtEndDate, out var startDate, out var endDate))
+                RunReport(() => GlobalAssets.VehicleSalesListObject.WriteTable(new VehicleSalesRepository().GetSales(SelectedId(ddVhMgmtStores), startDate, endDate, Constants.ALL_ENTITIES_NAME)),
+                          Resources.VehicleSalesUnitEntryReportLoadingErrorMessage);
         }
 
         private void btnLogin_Click(object sender, RibbonControlEventArgs e)
@@ -626,6 +710,14 @@ namespace ZenleZo
 
         private void btnSalesLbLoadReport_Click(object sender, RibbonControlEventArgs e)
         {
+            if (!TryReadDates(txtVhLbStartDate, txtVhLbEndDate, out var startDate, out var endDate))
+                return;
+            var repository = new VehicleSalesRepository();
+            RunReport(() =>
+            {
+                GlobalAssets.LeaderboardSalespersonsListObject.WriteTable(repository.GetSalespersonLeaderboard(startDate, endDate));
+                GlobalAssets.LeaderboardMasterListObject.WriteTable(repository.GetStoreLeaderboard(startDate, endDate));
+            }, Resources.VehicleSalesLeaderboardReportLoadingErrorMessage);
         }
 
         private void btnSaveDailySalesEntries_Click(object sender, RibbonControlEventArgs e)

@@ -13,7 +13,7 @@ namespace Cydevex_Dalverex_Common
         void Publish<T>(T message);
     }
 
-    /// <summary>A synchronous aggregator: Publish calls every subscriber of the message's type in turn.</summary>
+    /// <summary>A synchronous aggregator: Publish calls every subscriber of the message's type in turn, then rethrows the first failure.</summary>
     public class EventAggregator : IEventAggregator
     {
         private readonly List<(Type Type, Delegate Action)> subscriptions = new List<(Type, Delegate)>();
@@ -25,8 +25,20 @@ namespace Cydevex_Dalverex_Common
 
         public void Publish<T>(T message)
         {
+            Exception failure = null;
             foreach (var subscription in subscriptions.Where(s => s.Type == typeof(T)).ToList())
-                ((Action<T>)subscription.Action)(message);
+            {
+                try
+                {
+                    ((Action<T>)subscription.Action)(message);
+                }
+                catch (Exception ex)
+                {
+                    failure = failure ?? ex;
+                }
+            }
+            if (failure != null)
+                throw failure;
         }
     }
 

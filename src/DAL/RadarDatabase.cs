@@ -1,6 +1,8 @@
 using System;
+using System.Collections.Generic;
 using System.Configuration;
 using System.Data;
+using System.Linq;
 using Npgsql;
 
 namespace ZenleZo.DAL
@@ -28,6 +30,24 @@ namespace ZenleZo.DAL
                     table.Load(reader);
                 return table;
             }
+        }
+
+        /// <summary>
+        /// Reads a query's rows as objects: each column sets the property of its name without underscores, ignoring case.
+        /// </summary>
+        public static List<T> Query<T>(string sql, params object[] values) where T : new()
+        {
+            var properties = typeof(T).GetProperties();
+            return Query(sql, values).Rows.Cast<DataRow>().Select(row =>
+            {
+                var item = new T();
+                foreach (DataColumn column in row.Table.Columns)
+                {
+                    var property = properties.First(p => string.Equals(p.Name, column.ColumnName.Replace("_", ""), StringComparison.OrdinalIgnoreCase));
+                    property.SetValue(item, row[column] == DBNull.Value ? null : row[column]);
+                }
+                return item;
+            }).ToList();
         }
 
         public static object Scalar(string sql, params object[] values)

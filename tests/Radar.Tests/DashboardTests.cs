@@ -40,8 +40,9 @@ namespace Radar.Tests
         [Fact]
         public void RefreshAllDataRendersEachStoresCurrentAndPreviousYearFigures()
         {
-            int storeId = RadarSession.NewStore();
-            string store = (string)ZenleZo.DAL.RadarDatabase.Scalar("SELECT name FROM stores WHERE id = @p0", storeId);
+            var newStore = RadarSession.NewStore();
+            int storeId = newStore.Id;
+            string store = newStore.Name;
             AddSale(storeId, firstDay, 1000, 300);
             AddSale(storeId, today, 500, 200);
             AddSale(storeId, firstDay.AddDays(-1), 9000, 9000);

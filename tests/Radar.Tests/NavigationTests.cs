@@ -20,9 +20,7 @@ namespace Radar.Tests
         [Fact]
         public void TheRibbonLoadFillsTheStoreAndDepartmentListsFromTheDatabase()
         {
-            int storeId = RadarSession.NewStore();
-            RadarSession.Ribbon.GetType().GetMethod("MainRibbon_Load", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
-                .Invoke(RadarSession.Ribbon, new object[] { null, null });
+            int storeId = RadarSession.NewStore().Id;
 
             var ribbon = RadarSession.Ribbon;
             foreach (var dropDown in new[] { ribbon.ddVhMgmtStores, ribbon.ddGpDtlStores, ribbon.ddDailSalesStores, ribbon.ddCitStores, ribbon.ddCommPayrollStores, ribbon.ddCommDdStores })

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Evrinix_Common.Infrastructure;
 using RadarHost;
@@ -9,6 +10,7 @@ using Xunit;
 using ZenleZo;
 using ZenleZo.Common;
 using ZenleZo.DAL;
+using ZenleZo.Models;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
@@ -51,7 +53,41 @@ namespace Radar.Tests
             return (int)RadarDatabase.Scalar(sql + " RETURNING id", values);
         }
 
-        public static int NewStore() => Insert("INSERT INTO stores (name) VALUES (@p0)", "Store " + Guid.NewGuid().ToString("N").Substring(0, 8));
+        /// <summary>
+        /// A new store, with the ribbon's store lists loaded again as at start.
+        /// </summary>
+        public static Store NewStore()
+        {
+            var store = new Store { Name = "Store " + Guid.NewGuid().ToString("N").Substring(0, 8) };
+            store.Id = Insert("INSERT INTO stores (name) VALUES (@p0)", store.Name);
+            Host.OnUiThread(() => typeof(MainRibbon).GetMethod("MainRibbon_Load", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Ribbon, new object[] { null, null }));
+            return store;
+        }
+
+        public static int NewEmployee(int storeId, string name, bool isFiManager = false, decimal rate = 0, decimal fiRate = 0, string departmentCode = null, bool active = true)
+        {
+            return Insert("INSERT INTO employees (store_id, department_id, name, is_fi_manager, commission_rate, fi_commission_rate, active) " +
+                "VALUES (@p0, (SELECT id FROM departments WHERE code = @p1), @p2, @p3, @p4, @p5, @p6)", storeId, departmentCode, name, isFiManager, rate, fiRate, active);
+        }
+
+        public static int NewSale(int storeId, DateTime date, int? salespersonId = null, int? fiManagerId = null, decimal frontGp = 0, decimal fiGp = 0, string type = "New")
+        {
+            return Insert("INSERT INTO vehicle_sales (store_id, sale_date, stock_number, customer_name, sale_type, salesperson_id, fi_manager_id, front_gp, fi_gp) " +
+                "VALUES (@p0, @p1, 'S' || @p1::date::text, 'Customer', @p2, @p3, @p4, @p5, @p6)", storeId, date, type, salespersonId, fiManagerId, frontGp, fiGp);
+        }
+
+        /// <summary>
+        /// A day of its own far ahead, so that reports over all stores see only the test's own sales.
+        /// </summary>
+        public static DateTime NewDay() => new DateTime(2100, 1, 1).AddDays(new Random(Guid.NewGuid().GetHashCode()).Next(36000));
+
+        /// <summary>
+        /// A table's rows as text, cells joined by " | ", header first.
+        /// </summary>
+        public static List<string> Rows(Microsoft.Office.Interop.Excel.ListObject listObject)
+        {
+            return listObject.ReadTable().Rows.Cast<System.Data.DataRow>().Select(r => string.Join(" | ", r.ItemArray.Select(Convert.ToString))).ToList();
+        }
     }
 
     /// <summary>
