@@ -361,13 +361,13 @@ namespace ZenleZo
         }
 
         /// <summary>
-        /// Runs a report's load; tells the user its error message with the failure when it fails.
+        /// Runs a load or a save; tells the user its error message with the failure when it fails.
         /// </summary>
-        private bool RunReport(Action load, string errorMessage)
+        private bool TryRun(Action action, string errorMessage)
         {
             try
             {
-                load();
+                action();
                 return true;
             }
             catch (Exception ex)
@@ -400,6 +400,46 @@ namespace ZenleZo
         private static void Publish<T>(T message)
         {
             EvrinixContainer.Get<IEventAggregator>().Publish(message);
+        }
+
+        /// <summary>
+        /// Each leaderboard department: its department code, then the names of its roster and of its sales
+        /// (current year assigned and unassigned, previous year assigned and unassigned).
+        /// </summary>
+        private static readonly Dictionary<LeaderboardDepartment, string[]> leaderboardNames = new Dictionary<LeaderboardDepartment, string[]>
+        {
+            { LeaderboardDepartment.GeneralMerchandise, new[] { "GM", Constants.LEADERBOARD_ROSTER_GM, Constants.LEADERBOARD_SALES_CURRENT_ASSIGNED_GM, Constants.LEADERBOARD_SALES_CURRENT_UNASSIGNED_GM, Constants.LEADERBOARD_SALES_PREVIOUS_ASSIGNED_GM, Constants.LEADERBOARD_SALES_PREVIOUS_UNASSIGNED_GM } },
+            { LeaderboardDepartment.Online, new[] { "OL", Constants.LEADERBOARD_ROSTER_OL, Constants.LEADERBOARD_SALES_CURRENT_ASSIGNED_OL, Constants.LEADERBOARD_SALES_CURRENT_UNASSIGNED_OL, Constants.LEADERBOARD_SALES_PREVIOUS_ASSIGNED_OL, Constants.LEADERBOARD_SALES_PREVIOUS_UNASSIGNED_OL } },
+            { LeaderboardDepartment.PartsOtc, new[] { "POTC", Constants.LEADERBOARD_ROSTER_POTC, Constants.LEADERBOARD_SALES_CURRENT_ASSIGNED_POTC, Constants.LEADERBOARD_SALES_CURRENT_UNASSIGNED_POTC, Constants.LEADERBOARD_SALES_PREVIOUS_ASSIGNED_POTC, Constants.LEADERBOARD_SALES_PREVIOUS_UNASSIGNED_POTC } },
+            { LeaderboardDepartment.Service, new[] { "SRV", Constants.LEADERBOARD_ROSTER_SRV, Constants.LEADERBOARD_SALES_CURRENT_ASSIGNED_SRV, Constants.LEADERBOARD_SALES_CURRENT_UNASSIGNED_SRV, Constants.LEADERBOARD_SALES_PREVIOUS_ASSIGNED_SRV, Constants.LEADERBOARD_SALES_PREVIOUS_UNASSIGNED_SRV } },
+            { LeaderboardDepartment.Technician, new[] { "TCH", Constants.LEADERBOARD_ROSTER_TCH, Constants.LEADERBOARD_SALES_CURRENT_ASSIGNED_TCH, Constants.LEADERBOARD_SALES_CURRENT_UNASSIGNED_TCH, Constants.LEADERBOARD_SALES_PREVIOUS_ASSIGNED_TCH, Constants.LEADERBOARD_SALES_PREVIOUS_UNASSIGNED_TCH } },
+        };
+
+        /// <summary>
+        /// Shows the rows of the chosen leaderboard department's tables and hides those of the other departments.
+        /// </summary>
+        private void ShowLeaderboardDepartment()
+        {
+            var sheet = GlobalAssets.DailySalesLeaderboardWorksheet;
+            foreach (var department in leaderboardNames)
+            {
+                var ranges = new List<Excel.Range> { GlobalAssets.LeaderboardListObjects[department.Key, LeaderboardReportType.Roster].Range };
+                foreach (var salespersonType in new[] { LeaderboardSalespersonType.Assigned, LeaderboardSalespersonType.UnAssigned })
+                    foreach (var yearType in new[] { LeaderboardYearType.CurrentYear, LeaderboardYearType.PreviousYear })
+                        ranges.Add(GlobalAssets.LeaderboardListObjects[department.Key, salespersonType, yearType].Range);
+                sheet.Range[sheet.Cells[ranges.Min(r => r.Row), 1], sheet.Cells[ranges.Max(r => r.Row + r.Rows.Count - 1), 1]].EntireRow.Hidden =
+                    (string)ddLeaderboardDepartments.SelectedItem?.Tag != department.Value[0];
+            }
+        }
+
+        /// <summary>
+        /// Loads the chosen store's and department's daily sales for the Daily Sales date.
+        /// </summary>
+        private void LoadDailySales()
+        {
+            if (TryReadDates(txtDsDate, null, out var date, out _))
+                TryRun(() => GlobalAssets.DailySalesListObject.WriteTable(new DailySalesRepository().GetDailySales(SelectedId(ddDailSalesStores), (string)ddDailySalesDepartments.SelectedItem.Tag, date)),
+                       Resources.DailySalesLoadingErrorMessage);
         }
 
         private void MainRibbon_Load(object sender, RibbonUIEventArgs e)
@@ -637,7 +677,7 @@ namespace ZenleZo
         private void btnFiLbLoadReport_Click(object sender, RibbonControlEventArgs e)
         {
             if (TryReadDates(txtFiLbStartDate, txtFiLbEndDate, out var startDate, out var endDate))
-                RunReport(() => GlobalAssets.FinanceLeaderboardListObject.WriteTable(new VehicleSalesRepository().GetFinanceLeaderboard(startDate, endDate)),
+                TryRun(() => GlobalAssets.FinanceLeaderboardListObject.WriteTable(new VehicleSalesRepository().GetFinanceLeaderboard(startDate, endDate)),
                           Resources.VehicleFinanceLeaderboardReportLoadingErrorMessage);
         }
 
@@ -651,12 +691,37 @@ namespace ZenleZo
         private void btnGpDtlsLoadSales_Click(object sender, RibbonControlEventArgs e)
         {
             if (TryReadDates(txtGpDtlsStartDate, txtGpDtlsEndDate, out var startDate, out var endDate))
-                RunReport(() => GlobalAssets.GpDetailListObject.WriteTable(new VehicleSalesRepository().GetSales(SelectedId(ddGpDtlStores), startDate, endDate, ddTypeOfSale.SelectedItem.Label)),
+                TryRun(() => GlobalAssets.GpDetailListObject.WriteTable(new VehicleSalesRepository().GetSales(SelectedId(ddGpDtlStores), startDate, endDate, ddTypeOfSale.SelectedItem.Label)),
                           Resources.VehicleGpDetailsReportLoadingErrorMessage);
         }
 
         private void btnLbLoadReport_Click(object sender, RibbonControlEventArgs e)
         {
+            if (!TryReadDates(txtLbStartDate, txtLbEndDate, out var startDate, out var endDate))
+                return;
+            var repository = new DailySalesRepository();
+            bool loaded = TryRun(() =>
+            {
+                foreach (var department in leaderboardNames)
+                {
+                    var roster = repository.GetRoster(department.Value[0]);
+                    roster.TableName = department.Value[1];
+                    GlobalAssets.LeaderboardListObjects[department.Key, LeaderboardReportType.Roster].WriteTable(roster);
+                    int name = 2;
+                    foreach (var yearType in new[] { LeaderboardYearType.CurrentYear, LeaderboardYearType.PreviousYear })
+                    {
+                        int years = yearType == LeaderboardYearType.CurrentYear ? 0 : -1;
+                        foreach (var salespersonType in new[] { LeaderboardSalespersonType.Assigned, LeaderboardSalespersonType.UnAssigned })
+                        {
+                            var sales = repository.GetLeaderboard(department.Value[0], salespersonType == LeaderboardSalespersonType.Assigned, startDate.AddYears(years), endDate.AddYears(years));
+                            sales.TableName = department.Value[name++];
+                            GlobalAssets.LeaderboardListObjects[department.Key, salespersonType, yearType].WriteTable(sales);
+                        }
+                    }
+                }
+            }, Resources.LeaderboardLoadingErrorMessage);
+            if (loaded)
+                ShowLeaderboardDepartment();
         }
 
         private void btnLoadCitList_Click(object sender, RibbonControlEventArgs e)
@@ -665,6 +730,7 @@ namespace ZenleZo
 
         private void btnLoadDailySalesEntries_Click(object sender, RibbonControlEventArgs e)
         {
+            LoadDailySales();
         }
 
         private void btnLoadManagerReport_Click(object sender, RibbonControlEventArgs e)
@@ -672,7 +738,7 @@ namespace ZenleZo
             if (!TryReadDates(txtMgrRptStartDate, txtMgrRptEndDate, out var startDate, out var endDate))
                 return;
             var repository = new VehicleSalesRepository();
-            RunReport(() =>
+            TryRun(() =>
             {
                 GlobalAssets.ConsolidatedSalesListObject.WriteTable(repository.GetSalespersonSummary(startDate, endDate));
                 GlobalAssets.ConsolidatedFinanceListObject.WriteTable(repository.GetFinanceSummary(startDate, endDate));
@@ -682,7 +748,7 @@ namespace ZenleZo
         private void btnLoadSalesList_Click(object sender, RibbonControlEventArgs e)
         {
             if (TryReadDates(txtStartDate, txtEndDate, out var startDate, out var endDate))
-                RunReport(() => GlobalAssets.VehicleSalesListObject.WriteTable(new VehicleSalesRepository().GetSales(SelectedId(ddVhMgmtStores), startDate, endDate, Constants.ALL_ENTITIES_NAME)),
+                TryRun(() => GlobalAssets.VehicleSalesListObject.WriteTable(new VehicleSalesRepository().GetSales(SelectedId(ddVhMgmtStores), startDate, endDate, Constants.ALL_ENTITIES_NAME)),
                           Resources.VehicleSalesUnitEntryReportLoadingErrorMessage);
         }
 
@@ -713,7 +779,7 @@ namespace ZenleZo
             if (!TryReadDates(txtVhLbStartDate, txtVhLbEndDate, out var startDate, out var endDate))
                 return;
             var repository = new VehicleSalesRepository();
-            RunReport(() =>
+            TryRun(() =>
             {
                 GlobalAssets.LeaderboardSalespersonsListObject.WriteTable(repository.GetSalespersonLeaderboard(startDate, endDate));
                 GlobalAssets.LeaderboardMasterListObject.WriteTable(repository.GetStoreLeaderboard(startDate, endDate));
@@ -722,6 +788,9 @@ namespace ZenleZo
 
         private void btnSaveDailySalesEntries_Click(object sender, RibbonControlEventArgs e)
         {
+            if (TryReadDates(txtDsDate, null, out var date, out _))
+                TryRun(() => new DailySalesRepository().SaveDailySales(SelectedId(ddDailSalesStores), (string)ddDailySalesDepartments.SelectedItem.Tag, date, GlobalAssets.DailySalesListObject.ReadTable()),
+                       Resources.DailySalesSavingErrorMessage);
         }
 
         private void btnSaveReportsToPdf_Click(object sender, RibbonControlEventArgs e)
@@ -751,10 +820,13 @@ namespace ZenleZo
 
         private void ddDailySalesStores_SelectionChanged(object sender, RibbonControlEventArgs e)
         {
+            if (RibbonDates.Read(txtDsDate).HasValue && ddDailySalesDepartments.SelectedItem != null)
+                LoadDailySales();
         }
 
         private void ddLeaderboardDepartments_SelectionChanged(object sender, RibbonControlEventArgs e)
         {
+            ShowLeaderboardDepartment();
         }
     }
 }

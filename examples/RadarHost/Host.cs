@@ -76,9 +76,10 @@ namespace RadarHost
                         ((Excel.Range)Application.ActiveSheet.Cells[int.Parse(words[1]), int.Parse(words[2])]).Select();
                         break;
                     case "cell":
-                        var cellWords = Rest(1).Split(new[] { ' ' }, 3);
-                        object value = double.TryParse(cellWords[2], out var number) ? (object)number : cellWords[2];
-                        ((Excel.Range)Application.ActiveSheet.Cells[int.Parse(cellWords[0]), int.Parse(cellWords[1])]).Value2 = value;
+                        var cellWords = line.Trim().Split(new[] { ' ' }, 4);
+                        string text = cellWords.Length > 3 ? cellWords[3] : null;
+                        object value = double.TryParse(text, out var number) ? (object)number : text;
+                        ((Excel.Range)Application.ActiveSheet.Cells[int.Parse(cellWords[1]), int.Parse(cellWords[2])]).Value2 = value;
                         break;
                     case "tabs":
                         PrintTabs();
