@@ -442,6 +442,17 @@ namespace ZenleZo
                        Resources.DailySalesLoadingErrorMessage);
         }
 
+        /// <summary>
+        /// Loads the contracts in transit that the CIT tab's store, dates, check boxes and view select.
+        /// </summary>
+        private void LoadCit()
+        {
+            if (TryReadDates(txtCitStartDate, txtCitEndDate, out var startDate, out var endDate))
+                TryRun(() => GlobalAssets.CitListObject.WriteTable(new CitRepository().GetContracts(SelectedId(ddCitStores), startDate, endDate,
+                           chkIncludeIncompleteContracts.Checked, chkIncludeCompletedContracts.Checked, (string)ddCitDataSetView.SelectedItem.Tag)),
+                       Resources.CitLoadingErrorMessage);
+        }
+
         private void MainRibbon_Load(object sender, RibbonUIEventArgs e)
         {
             var repository = new StoreRepository();
@@ -665,6 +676,9 @@ namespace ZenleZo
 
         private void btnEditCit_Click(object sender, RibbonControlEventArgs e)
         {
+            var saleId = SelectedRowId(GlobalAssets.CitListObject);
+            if (saleId.HasValue)
+                Publish(new LaunchCitEntryUIEvent { CitSalesEntryId = saleId.Value, IsOriginCit = true });
         }
 
         private void btnEditSelectedSale_Click(object sender, RibbonControlEventArgs e)
@@ -726,6 +740,7 @@ namespace ZenleZo
 
         private void btnLoadCitList_Click(object sender, RibbonControlEventArgs e)
         {
+            LoadCit();
         }
 
         private void btnLoadDailySalesEntries_Click(object sender, RibbonControlEventArgs e)
@@ -804,6 +819,7 @@ namespace ZenleZo
 
         private void ddCitDataSetView_SelectionChanged(object sender, RibbonControlEventArgs e)
         {
+            LoadCit();
         }
 
         private void ddCommDdId_SelectionChanged(object sender, RibbonControlEventArgs e)

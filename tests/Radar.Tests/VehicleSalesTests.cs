@@ -40,7 +40,7 @@ namespace Radar.Tests
             Assert.Equal(Resources.VehicleSalesFiGpTotalCustomInvalidInputErrorMessage, RadarSession.Messages.Last);
 
             RadarSession.Messages.Shown.Clear();
-            RadarSession.Run("type txtStartDate 2030-01-01", "click btnLoadManagerReport");
+            RadarSession.Run("type txtMgrRptStartDate 2030-01-01", "type txtMgrRptEndDate 01/02/2030", "click btnLoadManagerReport");
             Assert.Equal(Resources.VehicleSalesFiGpTotalCustomInvalidInputErrorMessage, RadarSession.Messages.Last);
         }
 
