@@ -52,7 +52,7 @@ namespace Radar.Tests
                 "2 | Dee | " + south.Name + " | 1 | 900.00",
                 "4 | Ann | " + north.Name + " | 1 | 100.00",
             }, RadarSession.Rows(GlobalAssets.LeaderboardSalespersonsListObject));
-            Assert.Equal(new[] { north.Name + " | 1 | 100.00", south.Name + " | 4 | 2800.00" }, RadarSession.Rows(GlobalAssets.LeaderboardMasterListObject).OrderBy(r => r));
+            Assert.Equal(new[] { north.Name + " | 1 | 100.00", south.Name + " | 4 | 2800.00" }.OrderBy(r => r), RadarSession.Rows(GlobalAssets.LeaderboardMasterListObject).OrderBy(r => r));
         }
 
         [Fact]
