@@ -779,6 +779,7 @@ namespace ZenleZo
 
         private void btnManageEmployees_Click(object sender, RibbonControlEventArgs e)
         {
+            Publish(new LaunchEmployeeManagementEvent());
         }
 
         private void btnPrintAllReports_Click(object sender, RibbonControlEventArgs e)
