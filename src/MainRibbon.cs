@@ -9,6 +9,9 @@ using Cydevex_Dalverex_Common;
 using Microsoft.Office.Interop.Excel;
 using Evrinix_Common.Infrastructure;
 using System.Data;
+using System.Diagnostics;
+using System.IO;
+using System.Windows.Forms;
 using System.Linq;
 using ZenleZo.DAL;
 using ZenleZo.Properties;
@@ -453,6 +456,116 @@ namespace ZenleZo
                        Resources.CitLoadingErrorMessage);
         }
 
+        /// <summary>
+        /// Loads a commission report's tables for a store, a range and, for a drilldown, a person; returns the rows of its main table.
+        /// </summary>
+        private int LoadCommissions(CommissionReportType reportType, int storeId, DateTime startDate, DateTime endDate, int? employeeId)
+        {
+            var tables = new CommissionRepository().GetCommissions(reportType, storeId, startDate, endDate, employeeId);
+            foreach (var table in tables)
+                GlobalAssets.CommissionListObjects[reportType, table.Key].WriteTable(table.Value);
+            return tables[CommissionDetailType.None].Rows.Count;
+        }
+
+        /// <summary>
+        /// Loads the drilldown of the person chosen on the Commission Drilldown tab.
+        /// </summary>
+        private void LoadCommissionDrilldown()
+        {
+            if (!TryReadDates(txtCommDdStartDate, txtCommDdEndDate, out var startDate, out var endDate))
+                return;
+            if (ddCommDdSalesperson.SelectedItem == null)
+            {
+                Messages.Show(Resources.CommissionSalespersonRequiredMessage, Resources.CommissionSalespersonRequiredCaption);
+                return;
+            }
+            int rows = 0;
+            if (TryRun(() => rows = LoadCommissions(CommissionReportType.Drilldown, SelectedId(ddCommDdStores), startDate, endDate, SelectedId(ddCommDdSalesperson)),
+                       Resources.CommissionDrilldownLoadingErrorMessage) && rows == 0)
+                Messages.Show(Resources.CommissionDrilldownNoDataMessage, Resources.CommissionDrilldownNoDataCaption);
+        }
+
+        /// <summary>
+        /// Copies a loaded commission report onto its print sheet, then prints it, or exports it to a PDF file of the given name in the Documents folder.
+        /// </summary>
+        private void OutputCommissionReport(CommissionReportType reportType, string pdfName)
+        {
+            var print = reportType == CommissionReportType.Payroll ? GlobalAssets.CommissionPayrollPrintListObject : GlobalAssets.CommissionDrilldownPrintListObject;
+            print.WriteTable(GlobalAssets.CommissionListObjects[reportType, CommissionDetailType.None].ReadTable());
+            if (pdfName == null)
+            {
+                print.Parent.PrintOutEx();
+                return;
+            }
+            string folder = Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments);
+            Directory.CreateDirectory(folder);
+            print.Parent.ExportAsFixedFormat(Excel.XlFixedFormatType.xlTypePDF, Path.Combine(folder, pdfName + ".pdf"));
+        }
+
+        /// <summary>
+        /// Prints the loaded commission report of a tab, or saves it as a PDF file when a name is given.
+        /// </summary>
+        private void OutputLoadedCommissionReport(CommissionReportType reportType, string pdfName)
+        {
+            if (GlobalAssets.CommissionListObjects[reportType, CommissionDetailType.None].DataBodyRange == null)
+            {
+                Messages.Show(Resources.NoReportLoadedCaption);
+                return;
+            }
+            try
+            {
+                OutputCommissionReport(reportType, pdfName);
+            }
+            catch (Exception ex)
+            {
+                Messages.Show(string.Format(Resources.PdfSaveErrorMessage, ex.Message), Resources.PdfSaveErrorCaption);
+                return;
+            }
+            if (pdfName != null)
+                OfferToOpenDocuments(Resources.ReportSaveSuccessfulFolderOpeningMessage);
+        }
+
+        private void OfferToOpenDocuments(string message)
+        {
+            if (Messages.Show(message, Resources.OpenfolderCaption, MessageBoxButtons.YesNo) == DialogResult.Yes)
+                Process.Start(Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments));
+        }
+
+        private static string StatementName(string name, object id)
+        {
+            return "Commission Statement - " + name + " " + id;
+        }
+
+        /// <summary>
+        /// Prints, exports to PDF, or both, the drilldown statement of every commissioned employee of the payroll's store for the payroll's dates.
+        /// </summary>
+        private void ProcessCommissionBatch(bool print, bool savePdf)
+        {
+            if (!TryReadDates(txtCommPayrollStartDate, txtCommPayrollEndDate, out var startDate, out var endDate))
+                return;
+            int storeId = SelectedId(ddCommPayrollStores);
+            try
+            {
+                var employees = new CommissionRepository().GetCommissionedEmployees(storeId);
+                foreach (var employee in employees)
+                {
+                    LoadCommissions(CommissionReportType.Drilldown, storeId, startDate, endDate, employee.Id);
+                    if (print)
+                        OutputCommissionReport(CommissionReportType.Drilldown, null);
+                    if (savePdf)
+                        OutputCommissionReport(CommissionReportType.Drilldown, StatementName(employee.Name, employee.Id));
+                }
+                Messages.Show(string.Format(Resources.CommissionBatchProcessCompleteMessage, employees.Count), Resources.CommissionBatchProcessingCaption);
+            }
+            catch (Exception ex)
+            {
+                Messages.Show(string.Format(Resources.CommissionBatchProcessingErrorMessage, ex.Message), Resources.CommissionBatchProcessingCaption);
+                return;
+            }
+            if (savePdf)
+                OfferToOpenDocuments(Resources.CommissionBatchProcessCompleteFolderOpeningMessage);
+        }
+
         private void MainRibbon_Load(object sender, RibbonUIEventArgs e)
         {
             var repository = new StoreRepository();
@@ -461,6 +574,8 @@ namespace ZenleZo
                 var stores = repository.GetStores();
                 foreach (var dropDown in new[] { ddVhMgmtStores, ddGpDtlStores, ddDailSalesStores, ddCitStores, ddCommPayrollStores, ddCommDdStores })
                     FillDropDown(dropDown, stores, s => s.Name, s => s.Id);
+                if (stores.Count > 0)
+                    ddCommDdStores_SelectionChanged(this, null);
             }
             catch (Exception ex)
             {
@@ -648,30 +763,54 @@ namespace ZenleZo
 
         private void btnCommDdLoadReport_Click(object sender, RibbonControlEventArgs e)
         {
+            LoadCommissionDrilldown();
         }
 
         private void btnCommDdPdf_Click(object sender, RibbonControlEventArgs e)
         {
+            OutputLoadedCommissionReport(CommissionReportType.Drilldown, StatementName(ddCommDdSalesperson.SelectedItem?.Label, ddCommDdId.SelectedItem?.Label));
         }
 
         private void btnCommDdPrint_Click(object sender, RibbonControlEventArgs e)
         {
+            OutputLoadedCommissionReport(CommissionReportType.Drilldown, null);
         }
 
         private void btnCommPayrollLoadDdReport_Click(object sender, RibbonControlEventArgs e)
         {
+            var employeeId = SelectedRowId(GlobalAssets.CommissionListObjects[CommissionReportType.Payroll, CommissionDetailType.None]);
+            if (employeeId == null)
+            {
+                Messages.Show(Resources.CommissionSalespersonRequiredMessage, Resources.CommissionSalespersonRequiredCaption);
+                return;
+            }
+            txtCommDdStartDate.Text = txtCommPayrollStartDate.Text;
+            txtCommDdEndDate.Text = txtCommPayrollEndDate.Text;
+            ddCommDdStores.SelectedItemIndex = ddCommPayrollStores.SelectedItemIndex;
+            ddCommDdStores_SelectionChanged(sender, e);
+            ddCommDdSalesperson.SelectedItem = ddCommDdSalesperson.Items.FirstOrDefault(i => (int)i.Tag == employeeId);
+            ddCommDdSalesperson_SelectionChanged(sender, e);
+            LoadCommissionDrilldown();
+            GlobalAssets.CommissionDrilldownWorksheet.Activate();
         }
 
         private void btnCommPayrollLoadReport_Click(object sender, RibbonControlEventArgs e)
         {
+            if (!TryReadDates(txtCommPayrollStartDate, txtCommPayrollEndDate, out var startDate, out var endDate))
+                return;
+            int rows = 0;
+            if (TryRun(() => rows = LoadCommissions(CommissionReportType.Payroll, SelectedId(ddCommPayrollStores), startDate, endDate, null), Resources.CommissionPayrollLoadingErrorMessage) && rows == 0)
+                Messages.Show(Resources.NoCommissionsFoundInfoMessage, Resources.NoDataCaption);
         }
 
         private void btnCommPayrollPdf_Click(object sender, RibbonControlEventArgs e)
         {
+            OutputLoadedCommissionReport(CommissionReportType.Payroll, "Commission Payroll - " + ddCommPayrollStores.SelectedItem?.Label);
         }
 
         private void btnCommPayrollPrint_Click(object sender, RibbonControlEventArgs e)
         {
+            OutputLoadedCommissionReport(CommissionReportType.Payroll, null);
         }
 
         private void btnEditCit_Click(object sender, RibbonControlEventArgs e)
@@ -784,10 +923,12 @@ namespace ZenleZo
 
         private void btnPrintAllReports_Click(object sender, RibbonControlEventArgs e)
         {
+            ProcessCommissionBatch(true, false);
         }
 
         private void btnPrintAndSaveToPdf_Click(object sender, RibbonControlEventArgs e)
         {
+            ProcessCommissionBatch(true, true);
         }
 
         private void btnSalesLbLoadReport_Click(object sender, RibbonControlEventArgs e)
@@ -811,6 +952,7 @@ namespace ZenleZo
 
         private void btnSaveReportsToPdf_Click(object sender, RibbonControlEventArgs e)
         {
+            ProcessCommissionBatch(false, true);
         }
 
         private void btnUserMgmt_Click(object sender, RibbonControlEventArgs e)
@@ -825,14 +967,26 @@ namespace ZenleZo
 
         private void ddCommDdId_SelectionChanged(object sender, RibbonControlEventArgs e)
         {
+            ddCommDdSalesperson.SelectedItemIndex = ddCommDdId.SelectedItemIndex;
         }
 
         private void ddCommDdSalesperson_SelectionChanged(object sender, RibbonControlEventArgs e)
         {
+            ddCommDdId.SelectedItemIndex = ddCommDdSalesperson.SelectedItemIndex;
         }
 
         private void ddCommDdStores_SelectionChanged(object sender, RibbonControlEventArgs e)
         {
+            try
+            {
+                var employees = new CommissionRepository().GetCommissionedEmployees(SelectedId(ddCommDdStores));
+                FillDropDown(ddCommDdSalesperson, employees, p => p.Name, p => p.Id);
+                FillDropDown(ddCommDdId, employees, p => p.Id.ToString(), p => p.Id);
+            }
+            catch (Exception ex)
+            {
+                Messages.Show(string.Format(Resources.EmployeeLoadingErrorMessage, ex.Message));
+            }
         }
 
         private void ddDailySalesStores_SelectionChanged(object sender, RibbonControlEventArgs e)

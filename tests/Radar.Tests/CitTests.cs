@@ -96,6 +96,10 @@ namespace Radar.Tests
 
             viewModel.Filter = CitAlertFilterType.All;
             viewModel.ResolveAlert(viewModel.Alerts.First());
+            Assert.Equal(2, viewModel.Alerts.Count);
+            RadarSession.Messages.Answer = System.Windows.Forms.DialogResult.Yes;
+            viewModel.ResolveAlert(viewModel.Alerts.First());
+            RadarSession.Messages.Answer = System.Windows.Forms.DialogResult.No;
             Assert.Equal(new[] { "Bank slow" }, viewModel.Alerts.Select(a => a.Message));
         }
     }

@@ -96,7 +96,7 @@ namespace Radar.Tests
     public class RecordingMessageService : RadarMessageService
     {
         public List<string> Shown { get; } = new List<string>();
-        public DialogResult Answer { get; set; } = DialogResult.Yes;
+        public DialogResult Answer { get; set; } = DialogResult.No;
 
         public override DialogResult Show(string text, string caption = "Radar", MessageBoxButtons buttons = MessageBoxButtons.OK)
         {

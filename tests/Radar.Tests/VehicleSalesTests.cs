@@ -95,10 +95,10 @@ namespace Radar.Tests
             Assert.True(viewModel.Save());
             Assert.Equal(1300m, new VehicleSalesRepository().GetSale(viewModel.Sale.Id).FrontGp);
 
-            RadarSession.Messages.Answer = System.Windows.Forms.DialogResult.No;
             Assert.False(viewModel.Delete());
             RadarSession.Messages.Answer = System.Windows.Forms.DialogResult.Yes;
             Assert.True(viewModel.Delete());
+            RadarSession.Messages.Answer = System.Windows.Forms.DialogResult.No;
             Assert.Equal(0L, RadarDatabase.Scalar("SELECT COUNT(*) FROM vehicle_sales WHERE id = @p0", viewModel.Sale.Id));
         }
 
@@ -116,7 +116,9 @@ namespace Radar.Tests
             Assert.Equal(Resources.SalesEntryDeletingErrorMessage, RadarSession.Messages.Last);
 
             RadarSession.Host.OnUiThread(() => ApplicationSession.LogIn("admin", "admin"));
+            RadarSession.Messages.Answer = System.Windows.Forms.DialogResult.Yes;
             Assert.True(viewModel.Delete());
+            RadarSession.Messages.Answer = System.Windows.Forms.DialogResult.No;
         }
 
         [Fact]
