@@ -1,6 +1,6 @@
 #!/usr/bin/env bash
 # Installs what Radar needs here (Mono, Xvfb, PostgreSQL) where it is missing, starts PostgreSQL and
-# creates the radar database from src/Database/radar.sql.
+# creates the radar database (the host's) and the radar_test database (the tests') from src/Database/radar.sql.
 set -euo pipefail
 cd "$(dirname "$0")/.."
 
@@ -16,5 +16,7 @@ until pg_isready -q; do sleep 1; done
 
 psql_admin() { su postgres -c "psql -v ON_ERROR_STOP=1 -qtA $*"; }
 [ "$(psql_admin "-c \"SELECT 1 FROM pg_roles WHERE rolname = 'radar'\"")" = 1 ] || psql_admin "-c \"CREATE ROLE radar LOGIN PASSWORD 'radar'\""
-[ "$(psql_admin "-c \"SELECT 1 FROM pg_database WHERE datname = 'radar'\"")" = 1 ] || psql_admin "-c \"CREATE DATABASE radar OWNER radar\""
-PGPASSWORD=radar psql -h localhost -U radar -d radar -v ON_ERROR_STOP=1 -q -f src/Database/radar.sql
+for database in radar radar_test; do
+    [ "$(psql_admin "-c \"SELECT 1 FROM pg_database WHERE datname = '$database'\"")" = 1 ] || psql_admin "-c \"CREATE DATABASE $database OWNER radar\""
+    PGPASSWORD=radar psql -h localhost -U radar -d "$database" -v ON_ERROR_STOP=1 -q -f src/Database/radar.sql
+done

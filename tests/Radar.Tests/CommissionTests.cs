@@ -111,6 +111,8 @@ namespace Radar.Tests
             Assert.Contains(string.Format(Resources.CommissionBatchProcessCompleteMessage, 3), RadarSession.Messages.Shown);
             Assert.Contains("Customer | 300.10 | 0 | 75.03", File.ReadAllText(Path.Combine(documents, "Commission Statement - Sal " + made.Sal + ".pdf")));
             Assert.True(File.Exists(Path.Combine(documents, "Commission Statement - Fay " + made.Fay + ".pdf")));
+            foreach (var name in new[] { "Commission Payroll - " + made.Store.Name, "Commission Statement - Sal " + made.Sal, "Commission Statement - Sue " + made.Sue, "Commission Statement - Fay " + made.Fay })
+                File.Delete(Path.Combine(documents, name + ".pdf"));
         }
     }
 }
