@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.Windows.Forms;
 using Microsoft.Office.Tools.Ribbon;
 
@@ -9,23 +10,20 @@ namespace ZenleZo.Common
     /// </summary>
     public class CalendarDialog : Form
     {
-        private readonly MonthCalendar calendar = new MonthCalendar { MaxSelectionCount = 1, Dock = DockStyle.Top };
+        private readonly MonthCalendar calendar = new MonthCalendar { MaxSelectionCount = 1, Location = new Point(10, 10) };
 
         public CalendarDialog(DateTime date)
         {
             Text = "Select a Date";
             FormBorderStyle = FormBorderStyle.FixedDialog;
             StartPosition = FormStartPosition.CenterScreen;
-            AutoSize = true;
+            MinimizeBox = MaximizeBox = false;
             calendar.SetDate(date);
 
-            var okButton = new Button { Text = "OK", DialogResult = DialogResult.OK, Dock = DockStyle.Left };
-            var cancelButton = new Button { Text = "Cancel", DialogResult = DialogResult.Cancel, Dock = DockStyle.Right };
-            var buttons = new Panel { Height = 30, Dock = DockStyle.Bottom };
-            buttons.Controls.Add(okButton);
-            buttons.Controls.Add(cancelButton);
-            Controls.Add(buttons);
-            Controls.Add(calendar);
+            var okButton = new Button { Text = "OK", DialogResult = DialogResult.OK, Location = new Point(10, calendar.Bottom + 10) };
+            var cancelButton = new Button { Text = "Cancel", DialogResult = DialogResult.Cancel, Location = new Point(calendar.Right - 75, calendar.Bottom + 10) };
+            Controls.AddRange(new Control[] { calendar, okButton, cancelButton });
+            ClientSize = new Size(calendar.Right + 10, okButton.Bottom + 10);
             AcceptButton = okButton;
             CancelButton = cancelButton;
         }
