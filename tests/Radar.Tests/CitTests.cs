@@ -3,6 +3,7 @@ using System.Linq;
 using Cydevex_Dalverex_Common;
 using Evrinix_Common.Infrastructure;
 using Xunit;
+using static Radar.Tests.RadarSession;
 using ZenleZo.Common;
 using ZenleZo.DAL;
 using ZenleZo.SalesManagement;
@@ -11,8 +12,6 @@ namespace Radar.Tests
 {
     public class CitTests
     {
-        private static string Date(DateTime date) => date.ToString("MM/dd/yyyy");
-
         private static int Contract(int storeId, DateTime date, bool funded, bool titled, bool hasTrade = false, bool tradeTitled = false)
         {
             int id = RadarSession.NewSale(storeId, date);

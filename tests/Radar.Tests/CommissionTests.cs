@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using Xunit;
+using static Radar.Tests.RadarSession;
 using ZenleZo.Common;
 using ZenleZo.Properties;
 
@@ -8,8 +9,6 @@ namespace Radar.Tests
 {
     public class CommissionTests
     {
-        private static string Date(DateTime date) => date.ToString("MM/dd/yyyy");
-
         private static string Payroll(CommissionDetailType detailType) => string.Join("\n", RadarSession.Rows(GlobalAssets.CommissionListObjects[CommissionReportType.Payroll, detailType]));
 
         private static string Drilldown(CommissionDetailType detailType) => string.Join("\n", RadarSession.Rows(GlobalAssets.CommissionListObjects[CommissionReportType.Drilldown, detailType]));

@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using Xunit;
+using static Radar.Tests.RadarSession;
 using ZenleZo.Common;
 using Excel = Microsoft.Office.Interop.Excel;
 
@@ -8,8 +9,6 @@ namespace Radar.Tests
 {
     public class DailySalesTests
     {
-        private static string Date(DateTime date) => date.ToString("MM/dd/yyyy");
-
         private static void AddDaily(int storeId, string code, int? employeeId, DateTime date, decimal sales, decimal? billed = null)
         {
             RadarSession.Insert("INSERT INTO daily_sales (store_id, department_id, employee_id, sale_date, sales, gross_profit, items, billed_hours) " +

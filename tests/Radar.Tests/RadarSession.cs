@@ -81,6 +81,8 @@ namespace Radar.Tests
         /// </summary>
         public static DateTime NewDay() => new DateTime(2100, 1, 1).AddDays(new Random(Guid.NewGuid().GetHashCode()).Next(36000));
 
+        public static string Date(DateTime date) => date.ToString("MM/dd/yyyy");
+
         /// <summary>
         /// A table's rows as text, cells joined by " | ", header first.
         /// </summary>

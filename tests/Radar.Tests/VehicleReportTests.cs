@@ -1,14 +1,13 @@
 using System;
 using System.Linq;
 using Xunit;
+using static Radar.Tests.RadarSession;
 using ZenleZo.Common;
 
 namespace Radar.Tests
 {
     public class VehicleReportTests
     {
-        private static string Date(DateTime date) => date.ToString("MM/dd/yyyy");
-
         [Fact]
         public void ManagerReportSumsEachSalespersonAndFinanceManagerIncludingOneWithNoUnits()
         {

@@ -3,6 +3,7 @@ using System.Linq;
 using Cydevex_Dalverex_Common;
 using Evrinix_Common.Infrastructure;
 using Xunit;
+using static Radar.Tests.RadarSession;
 using ZenleZo.Common;
 using ZenleZo.DAL;
 using ZenleZo.Properties;
@@ -12,8 +13,6 @@ namespace Radar.Tests
 {
     public class VehicleSalesTests
     {
-        private static string Date(DateTime date) => date.ToString("MM/dd/yyyy");
-
         [Fact]
         public void LoadDataListsTheChosenStoresSalesInTheDateRangeOnly()
         {
