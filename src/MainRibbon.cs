@@ -291,6 +291,7 @@ namespace ZenleZo
             var seriesColumns = seriesColumnNames ?? columnNames.Skip(1).ToList();
             chart.Chart.HasTitle = true;
             chart.Chart.ChartTitle.Text = header;
+            var stores = table.Rows.Cast<DataRow>().Select(r => r["Store"]).ToArray();
 
             var seriesCollection = chart.Chart.SeriesCollection();
             while (seriesCollection.Count > 0)
@@ -299,7 +300,7 @@ namespace ZenleZo
             {
                 var series = seriesCollection.NewSeries();
                 series.Name = columnNames[i + 1];
-                series.XValues = table.Rows.Cast<DataRow>().Select(r => r["Store"]).ToArray();
+                series.XValues = stores;
                 series.Values = table.Rows.Cast<DataRow>().Select(r => r[seriesColumns[i]]).ToArray();
             }
         }
@@ -546,7 +547,7 @@ namespace ZenleZo
             int storeId = SelectedId(ddCommPayrollStores);
             try
             {
-                var employees = new CommissionRepository().GetCommissionedEmployees(storeId);
+                var employees = new EmployeeRepository().GetSalesStaff(storeId, null);
                 foreach (var employee in employees)
                 {
                     LoadCommissions(CommissionReportType.Drilldown, storeId, startDate, endDate, employee.Id);
@@ -979,7 +980,7 @@ namespace ZenleZo
         {
             try
             {
-                var employees = new CommissionRepository().GetCommissionedEmployees(SelectedId(ddCommDdStores));
+                var employees = new EmployeeRepository().GetSalesStaff(SelectedId(ddCommDdStores), null);
                 FillDropDown(ddCommDdSalesperson, employees, p => p.Name, p => p.Id);
                 FillDropDown(ddCommDdId, employees, p => p.Id.ToString(), p => p.Id);
             }

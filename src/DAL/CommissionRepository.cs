@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using ZenleZo.Common;
-using ZenleZo.Models;
 
 namespace ZenleZo.DAL
 {
@@ -45,14 +44,6 @@ namespace ZenleZo.DAL
             tables[CommissionDetailType.SalesRates].TableName = Constants.COMMISSION_RATES_SALES;
             tables[CommissionDetailType.FiRates].TableName = Constants.COMMISSION_RATES_FI;
             return tables;
-        }
-
-        /// <summary>
-        /// A store's commissioned employees: its active salespeople and F&amp;I managers.
-        /// </summary>
-        public List<Employee> GetCommissionedEmployees(int storeId)
-        {
-            return RadarDatabase.Query<Employee>("SELECT * FROM employees WHERE store_id = @p0 AND active AND department_id IS NULL ORDER BY name, id", storeId);
         }
     }
 }

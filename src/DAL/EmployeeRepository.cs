@@ -14,12 +14,12 @@ namespace ZenleZo.DAL
         }
 
         /// <summary>
-        /// A store's active salespeople (no department), or its active F&amp;I managers.
+        /// A store's active vehicle sales staff (no department): its salespeople, its F&amp;I managers, or both when fiManagers is null.
         /// </summary>
-        public List<Employee> GetSalesStaff(int storeId, bool fiManagers)
+        public List<Employee> GetSalesStaff(int storeId, bool? fiManagers)
         {
-            return RadarDatabase.Query<Employee>("SELECT * FROM employees WHERE store_id = @p0 AND active AND department_id IS NULL AND is_fi_manager = @p1 ORDER BY name, id",
-                storeId, fiManagers);
+            return RadarDatabase.Query<Employee>("SELECT * FROM employees WHERE store_id = @p0 AND active AND department_id IS NULL AND (@p1::boolean IS NULL OR is_fi_manager = @p1) " +
+                "ORDER BY name, id", storeId, fiManagers);
         }
 
         /// <summary>
