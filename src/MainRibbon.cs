@@ -212,7 +212,7 @@ namespace ZenleZo
             }
             else
             {
-                GlobalAssets.HomeChartsWorksheet.Range[GlobalAssets.HomeChartsWorksheet.Cells[70, 1], GlobalAssets.HomeChartsWorksheet.Cells[80, 1]].EntireRow.Hidden = true;
+                GlobalAssets.HomeChartsWorksheet.Range[GlobalAssets.HomeChartsWorksheet.Cells[72, 1], GlobalAssets.HomeChartsWorksheet.Cells[81, 1]].EntireRow.Hidden = true;
             }
         }
 

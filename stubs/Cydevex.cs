@@ -64,7 +64,7 @@ namespace Cydevex_Dalverex_Common
                 Title = launchUIEvent.Title,
                 Content = launchUIEvent.ContentControl,
                 SizeToContent = System.Windows.SizeToContent.WidthAndHeight,
-            }.ShowDialog();
+            }.Show();
         }
     }
 }

@@ -34,6 +34,8 @@ namespace RadarHost
         /// </summary>
         public void Start(string workbookPath)
         {
+            // A dialog's message loop keeps the host's UI context, so that work awaited after it still runs here.
+            System.Windows.Forms.WindowsFormsSynchronizationContext.AutoInstall = false;
             Workbook = Application.Workbooks.Open(workbookPath);
             OnUiThread(() =>
             {

@@ -10,7 +10,7 @@ namespace ZenleZo.Common
     /// </summary>
     public class CalendarDialog : Form
     {
-        private readonly MonthCalendar calendar = new MonthCalendar { MaxSelectionCount = 1, Location = new Point(10, 10) };
+        private readonly MonthCalendar calendar = new MonthCalendar { MaxSelectionCount = 1, Location = new Point(10, 10), Font = new Font(FontFamily.GenericSansSerif, 8f) };
 
         public CalendarDialog(DateTime date)
         {

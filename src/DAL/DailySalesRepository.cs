@@ -41,7 +41,7 @@ namespace ZenleZo.DAL
         }
 
         /// <summary>
-        /// Saves a day's rows, as GetDailySales gives them, as the day's figures for the store and department, replacing what was there.
+        /// Saves a day's rows, as GetDailySales gives them, as the day's figures for the store and department, replacing what was there for each row's employee.
         /// </summary>
         public void SaveDailySales(int storeId, string departmentCode, DateTime date, DataTable rows)
         {
@@ -49,16 +49,17 @@ namespace ZenleZo.DAL
             using (var connection = RadarDatabase.Open())
             using (var transaction = connection.BeginTransaction())
             {
-                RadarDatabase.CreateCommand(connection, "DELETE FROM daily_sales WHERE store_id = @p0 AND department_id = (SELECT id FROM departments WHERE code = @p1) AND sale_date = @p2",
-                    storeId, departmentCode, date).ExecuteNonQuery();
                 foreach (DataRow row in rows.Rows)
                 {
+                    var employeeId = Number(row["Employee ID"]) == null ? null : (object)Convert.ToInt32(row["Employee ID"]);
+                    RadarDatabase.CreateCommand(connection, "DELETE FROM daily_sales WHERE store_id = @p0 AND department_id = (SELECT id FROM departments WHERE code = @p1) AND sale_date = @p2 " +
+                        "AND employee_id IS NOT DISTINCT FROM @p3", storeId, departmentCode, date, employeeId).ExecuteNonQuery();
                     var values = departmentFigures.Select(f => Number(row[f[1]])).ToArray();
                     if (values.All(v => v == null))
                         continue;
                     RadarDatabase.CreateCommand(connection, "INSERT INTO daily_sales (store_id, department_id, employee_id, sale_date, " + string.Join(", ", departmentFigures.Select(f => f[0])) +
                         ") VALUES (@p0, (SELECT id FROM departments WHERE code = @p1), @p2, @p3, " + string.Join(", ", departmentFigures.Select((f, i) => "@p" + (i + 4))) + ")",
-                        new object[] { storeId, departmentCode, Number(row["Employee ID"]) == null ? null : (object)Convert.ToInt32(row["Employee ID"]), date }.Concat(values.Cast<object>()).ToArray()).ExecuteNonQuery();
+                        new object[] { storeId, departmentCode, employeeId, date }.Concat(values.Cast<object>()).ToArray()).ExecuteNonQuery();
                 }
                 transaction.Commit();
             }

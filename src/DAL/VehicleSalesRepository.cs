@@ -39,7 +39,7 @@ namespace ZenleZo.DAL
         }
 
         /// <summary>
-        /// A row per F&amp;I manager, those with no units in the range included.
+        /// A row per F&amp;I manager, active ones with no units in the range included.
         /// </summary>
         public DataTable GetFinanceSummary(DateTime startDate, DateTime endDate)
         {
@@ -47,7 +47,7 @@ namespace ZenleZo.DAL
                 "SELECT s.name AS \"Store\", e.name AS \"F&I Manager\", COUNT(v.id) AS \"Units\", COALESCE(SUM(v.fi_gp), 0) AS \"F&I GP\", " +
                 "COALESCE(ROUND(SUM(v.fi_gp) / NULLIF(COUNT(v.id), 0), 2), 0) AS \"F&I GP Per Unit\" " +
                 "FROM employees e JOIN stores s ON s.id = e.store_id LEFT JOIN vehicle_sales v ON v.fi_manager_id = e.id AND v.sale_date BETWEEN @p0 AND @p1 " +
-                "WHERE e.is_fi_manager GROUP BY s.name, e.id, e.name ORDER BY s.name, e.name", startDate, endDate);
+                "WHERE e.is_fi_manager GROUP BY s.name, e.id, e.name HAVING e.active OR COUNT(v.id) > 0 ORDER BY s.name, e.name", startDate, endDate);
         }
 
         /// <summary>

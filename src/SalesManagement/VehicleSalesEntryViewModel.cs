@@ -76,12 +76,13 @@ namespace ZenleZo.SalesManagement
         }
 
         /// <summary>
-        /// Deletes the sale once the user confirms; a sale dated before the current month only by an Administrator.
+        /// Deletes the sale once the user confirms; a sale stored with a date before the current month only by an Administrator.
         /// </summary>
         public bool Delete()
         {
             var firstOfMonth = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1);
-            if (Sale.SaleDate < firstOfMonth && ApplicationSession.LoggedInUser?.HasRole("Administrator") != true)
+            var saleDate = Sale.Id == 0 ? Sale.SaleDate : repository.GetSale(Sale.Id).SaleDate;
+            if (saleDate < firstOfMonth && ApplicationSession.LoggedInUser?.HasRole("Administrator") != true)
             {
                 messages.Show(Resources.SalesEntryDeletingErrorMessage);
                 return false;

@@ -39,7 +39,9 @@ namespace Radar.Tests
             var store = RadarSession.NewStore();
             var day = RadarSession.NewDay();
             int tia = RadarSession.NewEmployee(store.Id, "Tia", departmentCode: "TCH");
+            int gone = RadarSession.NewEmployee(store.Id, "Gone", departmentCode: "TCH", active: false);
             AddDaily(store.Id, "TCH", null, day, 0, 3);
+            AddDaily(store.Id, "TCH", gone, day, 0, 5);
 
             RadarSession.Run("sheet wsData_DailySales", "type txtDsDate " + Date(day), "choose ddDailSalesStores " + store.Name,
                              "choose ddDailySalesDepartments Technician", "click btnLoadDailySalesEntries");
@@ -48,7 +50,8 @@ namespace Radar.Tests
             RadarSession.Run("cell 2 3 7.5", "cell 2 4 8", "cell 3 3 ", "click btnSaveDailySalesEntries", "click btnLoadDailySalesEntries");
 
             Assert.Equal(new[] { tia + " | Tia | 7.50 | 8.00", " | Unassigned |  | " }, RadarSession.Rows(GlobalAssets.DailySalesListObject));
-            Assert.Equal(1L, ZenleZo.DAL.RadarDatabase.Scalar("SELECT COUNT(*) FROM daily_sales WHERE store_id = @p0", store.Id));
+            Assert.Equal(2L, ZenleZo.DAL.RadarDatabase.Scalar("SELECT COUNT(*) FROM daily_sales WHERE store_id = @p0", store.Id));
+            Assert.Equal(5m, ZenleZo.DAL.RadarDatabase.Scalar("SELECT billed_hours FROM daily_sales WHERE employee_id = @p0", gone));
         }
 
         [Fact]

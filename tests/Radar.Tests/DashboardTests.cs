@@ -73,6 +73,8 @@ namespace Radar.Tests
             var sheet = GlobalAssets.HomeChartsWorksheet;
             Assert.True((bool)((Excel.Range)sheet.Cells[50, 1]).EntireRow.Hidden);
             Assert.False((bool)((Excel.Range)sheet.Cells[40, 1]).EntireRow.Hidden);
+            Assert.True((bool)((Excel.Range)sheet.Cells[81, 1]).EntireRow.Hidden);
+            Assert.False((bool)((Excel.Range)sheet.Cells[71, 1]).EntireRow.Hidden);
 
             var picture = sheet.Shapes.Item("picVhSales");
             picture.Visible = MsoTriState.msoFalse;

@@ -16,14 +16,17 @@ namespace Radar.Tests
             int ann = RadarSession.NewEmployee(store.Id, "Ann");
             int fin = RadarSession.NewEmployee(store.Id, "Fin", isFiManager: true);
             RadarSession.NewEmployee(store.Id, "Idle", isFiManager: true);
+            RadarSession.NewEmployee(store.Id, "Gone", isFiManager: true, active: false);
+            int left = RadarSession.NewEmployee(store.Id, "Left", isFiManager: true, active: false);
             RadarSession.NewSale(store.Id, day, ann, fin, 1000, 300);
             RadarSession.NewSale(store.Id, day, ann, fin, 500, 100, "Used");
+            RadarSession.NewSale(store.Id, day, null, left, 0, 50);
 
             RadarSession.Run("type txtMgrRptStartDate " + Date(day), "type txtMgrRptEndDate " + Date(day), "click btnLoadManagerReport");
 
             Assert.Equal(new[] { store.Name + " | Ann | 2 | 1 | 1 | 1500.00 | 400.00 | 1900.00" }, RadarSession.Rows(GlobalAssets.ConsolidatedSalesListObject));
             var finance = RadarSession.Rows(GlobalAssets.ConsolidatedFinanceListObject).Where(r => r.StartsWith(store.Name)).ToList();
-            Assert.Equal(new[] { store.Name + " | Fin | 2 | 400.00 | 200.00", store.Name + " | Idle | 0 | 0 | 0" }, finance);
+            Assert.Equal(new[] { store.Name + " | Fin | 2 | 400.00 | 200.00", store.Name + " | Idle | 0 | 0 | 0", store.Name + " | Left | 1 | 50.00 | 50.00" }, finance);
         }
 
         [Fact]

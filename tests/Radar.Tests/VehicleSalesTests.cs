@@ -111,6 +111,7 @@ namespace Radar.Tests
             viewModel.Load(new LoadSalesEntryEvent { SalesEntryId = saleId, StoreId = store.Id });
 
             RadarSession.Host.OnUiThread(() => ApplicationSession.LogIn("online", "online"));
+            viewModel.Sale.SaleDate = DateTime.Today;
             Assert.False(viewModel.Delete());
             Assert.Equal(Resources.SalesEntryDeletingErrorMessage, RadarSession.Messages.Last);
 
