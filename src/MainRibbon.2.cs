@@ -34,7 +34,7 @@ namespace ZenleZo
 
             if (picGm.Visible == Office.MsoTriState.msoTrue)
             {
-                GlobalAssets.HomeChartsWorksheet.Range[GlobalAssets.HomeChartsWorksheet.Cells[12, 1], GlobalAssets.HomeChartsWorksheet.Cells[23, 1]].EntireRow.Hidden = false;
+                GlobalAssets.HomeChartsWorksheet.Range[GlobalAssets.HomeChartsWorksheet.Cells[13, 1], GlobalAssets.HomeChartsWorksheet.Cells[23, 1]].EntireRow.Hidden = false;
 
                 RenderAnalyticsChart(GlobalAssets.GmSalesChart, "YOY GM Sales", GlobalAssets.AnalyticsChartsInventoryGMListObject, new List<string> { "Store", "MTD Sales", "PY MTD Sales" }, new List<string> { "CySumNormalGM", "PySumNormalGM" });
                 await Task.Delay(10);
@@ -47,7 +47,7 @@ namespace ZenleZo
             }
             else
             {
-                GlobalAssets.HomeChartsWorksheet.Range[GlobalAssets.HomeChartsWorksheet.Cells[12, 1], GlobalAssets.HomeChartsWorksheet.Cells[23, 1]].EntireRow.Hidden = true;
+                GlobalAssets.HomeChartsWorksheet.Range[GlobalAssets.HomeChartsWorksheet.Cells[13, 1], GlobalAssets.HomeChartsWorksheet.Cells[23, 1]].EntireRow.Hidden = true;
             }
 
             GlobalAssets.HomeChartsWorksheet.Range[GlobalAssets.HomeChartsWorksheet.Cells[24, 1], GlobalAssets.HomeChartsWorksheet.Cells[34, 1]].EntireRow.Hidden = false;
@@ -119,7 +119,7 @@ namespace ZenleZo
             }
             else
             {
-                GlobalAssets.HomeChartsWorksheet.Range[GlobalAssets.HomeChartsWorksheet.Cells[70, 1], GlobalAssets.HomeChartsWorksheet.Cells[80, 1]].EntireRow.Hidden = true;
+                GlobalAssets.HomeChartsWorksheet.Range[GlobalAssets.HomeChartsWorksheet.Cells[72, 1], GlobalAssets.HomeChartsWorksheet.Cells[81, 1]].EntireRow.Hidden = true;
             }
         }
     }

@@ -58,7 +58,7 @@ namespace ZenleZo
 
             if (picGm.Visible == MsoTriState.msoTrue)
             {
-                GlobalAssets.HomeChartsWorksheet.Range[GlobalAssets.HomeChartsWorksheet.Cells[12, 1], GlobalAssets.HomeChartsWorksheet.Cells[23, 1]].EntireRow.Hidden = false;
+                GlobalAssets.HomeChartsWorksheet.Range[GlobalAssets.HomeChartsWorksheet.Cells[13, 1], GlobalAssets.HomeChartsWorksheet.Cells[23, 1]].EntireRow.Hidden = false;
 
                 RenderAnalyticsChart(chart: GlobalAssets.GmSalesChart,
                                      header: "YOY GM Sales",
@@ -86,7 +86,7 @@ namespace ZenleZo
             }
             else
             {
-                GlobalAssets.HomeChartsWorksheet.Range[GlobalAssets.HomeChartsWorksheet.Cells[12, 1], GlobalAssets.HomeChartsWorksheet.Cells[23, 1]].EntireRow.Hidden = true;
+                GlobalAssets.HomeChartsWorksheet.Range[GlobalAssets.HomeChartsWorksheet.Cells[13, 1], GlobalAssets.HomeChartsWorksheet.Cells[23, 1]].EntireRow.Hidden = true;
             }
 
             GlobalAssets.HomeChartsWorksheet.Range[GlobalAssets.HomeChartsWorksheet.Cells[24, 1], GlobalAssets.HomeChartsWorksheet.Cells[34, 1]].EntireRow.Hidden = false;
@@ -285,7 +285,7 @@ namespace ZenleZo
         /// Renders a dashboard chart from a table: the header as its title, the Store column as its categories
         /// and a series for each series column (by default the columns named after the first), named by columnNames.
         /// </summary>
-        private void RenderAnalyticsChart(ChartObject chart, string header, ListObject listObject, List<string> columnNames, List<string> seriesColumnNames)
+        private void RenderAnalyticsChart(ChartObject chart, string header, Excel.ListObject listObject, List<string> columnNames, List<string> seriesColumnNames)
         {
             var table = listObject.ReadTable();
             var seriesColumns = seriesColumnNames ?? columnNames.Skip(1).ToList();

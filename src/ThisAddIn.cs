@@ -35,8 +35,8 @@ namespace ZenleZo
         /// </summary>
         private void Application_SheetActivate(object sheet)
         {
-            var worksheet = (Excel.Worksheet)sheet;
-            if (GlobalAssets.Workbook != null && worksheet.Parent == GlobalAssets.Workbook)
+            var worksheet = sheet as Excel.Worksheet;
+            if (worksheet != null && GlobalAssets.Workbook != null && worksheet.Parent == GlobalAssets.Workbook)
                 Globals.Ribbons.MainRibbon.ShowSheetTab(worksheet.CodeName);
         }
 

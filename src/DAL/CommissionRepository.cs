@@ -35,7 +35,7 @@ namespace ZenleZo.DAL
                     : "SELECT sale_date AS \"Date\", stock_number AS \"Stock #\", customer_name AS \"Customer\", front_gp AS \"Front GP\", fi_gp AS \"F&I GP\", " +
                       "sales_commission + fi_commission AS \"Commission\" FROM lines ORDER BY sale_date, sale_id"), values),
                 [CommissionDetailType.Summary] = RadarDatabase.Query(LINES +
-                    "SELECT COUNT(*) AS \"Units\", COALESCE(SUM(front_gp), 0) AS \"Front GP\", COALESCE(SUM(fi_gp), 0) AS \"F&I GP\", COALESCE(SUM(sales_commission), 0) AS \"Sales Commission\", " +
+                    "SELECT COUNT(DISTINCT sale_id) AS \"Units\", COALESCE(SUM(front_gp), 0) AS \"Front GP\", COALESCE(SUM(fi_gp), 0) AS \"F&I GP\", COALESCE(SUM(sales_commission), 0) AS \"Sales Commission\", " +
                     "COALESCE(SUM(fi_commission), 0) AS \"F&I Commission\", COALESCE(SUM(sales_commission + fi_commission), 0) AS \"Total\" FROM lines", values),
                 [CommissionDetailType.SalesRates] = RadarDatabase.Query(LINES + "SELECT DISTINCT name AS \"Name\", commission_rate AS \"Commission Rate\" FROM lines WHERE is_sale ORDER BY 1", values),
                 [CommissionDetailType.FiRates] = RadarDatabase.Query(LINES + "SELECT DISTINCT name AS \"Name\", fi_commission_rate AS \"F&I Commission Rate\" FROM lines WHERE is_fi ORDER BY 1", values),

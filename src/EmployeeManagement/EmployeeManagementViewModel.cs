@@ -60,6 +60,8 @@ namespace ZenleZo.EmployeeManagement
 
         public void AddEmployee()
         {
+            if (selectedStore == null)
+                return;
             Employees.Add(new Employee { StoreId = selectedStore.Id, Name = "New Employee" });
         }
 

@@ -103,7 +103,14 @@ namespace ZenleZo.SalesManagement
         {
             if (messages.Show(Resources.ResolveCitAlertMessage, Resources.ResolveCitAlertMessageCaption, MessageBoxButtons.YesNo) != DialogResult.Yes)
                 return;
-            repository.ResolveAlert(alert.Id);
+            try
+            {
+                repository.ResolveAlert(alert.Id);
+            }
+            catch (Exception)
+            {
+                messages.Show(Resources.CitAlertMessageSavingErrorMessage);
+            }
             LoadAlerts();
         }
 

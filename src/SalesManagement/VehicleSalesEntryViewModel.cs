@@ -56,7 +56,7 @@ namespace ZenleZo.SalesManagement
         /// </summary>
         public bool Save()
         {
-            if (Sale.SalespersonId == null)
+            if (Sale?.SalespersonId == null)
             {
                 messages.Show(Resources.SalesAssociatedEmployeeMissingAlertMessage);
                 return false;
@@ -81,7 +81,16 @@ namespace ZenleZo.SalesManagement
         public bool Delete()
         {
             var firstOfMonth = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1);
-            var saleDate = Sale.Id == 0 ? Sale.SaleDate : repository.GetSale(Sale.Id).SaleDate;
+            DateTime saleDate;
+            try
+            {
+                saleDate = Sale.Id == 0 ? Sale.SaleDate : repository.GetSale(Sale.Id).SaleDate;
+            }
+            catch (Exception ex)
+            {
+                messages.Show(string.Format(Resources.SalesEntryLoadingErrorMessage, ex.Message));
+                return false;
+            }
             if (saleDate < firstOfMonth && ApplicationSession.LoggedInUser?.HasRole("Administrator") != true)
             {
                 messages.Show(Resources.SalesEntryDeletingErrorMessage);
@@ -89,7 +98,15 @@ namespace ZenleZo.SalesManagement
             }
             if (messages.Show(Resources.SalesEntryDeletionConfirmationMessage, buttons: MessageBoxButtons.YesNo) != DialogResult.Yes)
                 return false;
-            repository.Delete(Sale.Id);
+            try
+            {
+                repository.Delete(Sale.Id);
+            }
+            catch (Exception ex)
+            {
+                messages.Show(string.Format(Resources.SalesEntrySavingErrorMessage, ex.Message));
+                return false;
+            }
             messages.Show(Resources.SalesEntryDeletionSuccessfulMessage);
             return true;
         }

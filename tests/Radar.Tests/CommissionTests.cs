@@ -39,7 +39,7 @@ namespace Radar.Tests
             Assert.Equal(made.Fay + " | Fay | 2 | 0 | 600.00 | 0 | 60.00 | 60.00\n" +
                          made.Sal + " | Sal | 2 | 1300.10 | 0 | 325.03 | 0 | 325.03\n" +
                          made.Sue + " | Sue | 1 | 500.00 | 0 | 100.00 | 0 | 100.00", Payroll(CommissionDetailType.None));
-            Assert.Equal("5 | 1800.10 | 600.00 | 425.03 | 60.00 | 485.03", Payroll(CommissionDetailType.Summary));
+            Assert.Equal("3 | 1800.10 | 600.00 | 425.03 | 60.00 | 485.03", Payroll(CommissionDetailType.Summary));
             Assert.Equal("Sal | 0.2500\nSue | 0.2000", Payroll(CommissionDetailType.SalesRates));
             Assert.Equal("Fay | 0.1000", Payroll(CommissionDetailType.FiRates));
 

@@ -22,6 +22,9 @@ namespace Radar.Tests
             Assert.True(launched);
 
             var viewModel = EvrinixContainer.Get<EmployeeManagementViewModel>();
+            viewModel.SelectedStore = null;
+            viewModel.AddEmployee();
+            Assert.Empty(viewModel.Employees);
             viewModel.Load();
             viewModel.SelectedStore = viewModel.Stores.Single(s => s.Id == store.Id);
             Assert.Equal(new[] { "Old Timer", "Rita" }, viewModel.Employees.Select(e => e.Name));

@@ -99,6 +99,8 @@ namespace Radar.Tests
             Assert.True(viewModel.Delete());
             RadarSession.Messages.Answer = System.Windows.Forms.DialogResult.No;
             Assert.Equal(0L, RadarDatabase.Scalar("SELECT COUNT(*) FROM vehicle_sales WHERE id = @p0", viewModel.Sale.Id));
+            Assert.False(viewModel.Delete());
+            Assert.StartsWith(string.Format(Resources.SalesEntryLoadingErrorMessage, ""), RadarSession.Messages.Last);
         }
 
         [Fact]
