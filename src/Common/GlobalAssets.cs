@@ -160,7 +160,7 @@ namespace ZenleZo.Common
             get
             {
                 if (homeWorksheet == null && Workbook != null)
-                    homeWorksheet = WorkbookUtilities.GetInternalSheet(Workbook, "ws_Home");
+                    homeWorksheet = WorkbookUtilities.GetInternalSheet(Workbook, Constants.HOME_WORKSHEET_INTERNAL_NAME);
                 return homeWorksheet;
             }
         }
@@ -170,7 +170,7 @@ namespace ZenleZo.Common
             get
             {
                 if (homeBgWorksheet == null && Workbook != null)
-                    homeBgWorksheet = WorkbookUtilities.GetInternalSheet(Workbook, "wsData_Home");
+                    homeBgWorksheet = WorkbookUtilities.GetInternalSheet(Workbook, Constants.HOME_BG_WORKSHEET_INTERNAL_NAME);
                 return homeBgWorksheet;
             }
         }
@@ -180,7 +180,7 @@ namespace ZenleZo.Common
             get
             {
                 if (homeChartsWorksheet == null && Workbook != null)
-                    homeChartsWorksheet = WorkbookUtilities.GetInternalSheet(Workbook, "wsDataCharts_Home");
+                    homeChartsWorksheet = WorkbookUtilities.GetInternalSheet(Workbook, Constants.HOME_CHARTS_WORKSHEET_INTERNAL_NAME);
                 return homeChartsWorksheet;
             }
         }
@@ -190,7 +190,7 @@ namespace ZenleZo.Common
             get
             {
                 if (dailySalesLeaderboardWorksheet == null && Workbook != null)
-                    dailySalesLeaderboardWorksheet = WorkbookUtilities.GetInternalSheet(Workbook, "wsData_DailySalesLeaderboard");
+                    dailySalesLeaderboardWorksheet = WorkbookUtilities.GetInternalSheet(Workbook, Constants.DAILY_SALES_LEADERBOARD_WORKSHEET_INTERNAL_NAME);
                 return dailySalesLeaderboardWorksheet;
             }
         }
@@ -200,7 +200,7 @@ namespace ZenleZo.Common
             get
             {
                 if (dailySalesUpdateWorksheet == null && Workbook != null)
-                    dailySalesUpdateWorksheet = WorkbookUtilities.GetInternalSheet(Workbook, "wsData_DailySales");
+                    dailySalesUpdateWorksheet = WorkbookUtilities.GetInternalSheet(Workbook, Constants.DAILY_SALES_UPDATE_WORKSHEET_INTERNAL_NAME);
                 return dailySalesUpdateWorksheet;
             }
         }
@@ -210,7 +210,7 @@ namespace ZenleZo.Common
             get
             {
                 if (vehicleManagementWorksheet == null && Workbook != null)
-                    vehicleManagementWorksheet = WorkbookUtilities.GetInternalSheet(Workbook, "wsData_Vehicle_Sales");
+                    vehicleManagementWorksheet = WorkbookUtilities.GetInternalSheet(Workbook, Constants.VEHICLE_MANAGEMENT_WORKSHEET_INTERNAL_NAME);
                 return vehicleManagementWorksheet;
             }
         }
@@ -220,7 +220,7 @@ namespace ZenleZo.Common
             get
             {
                 if (vehicleManagerReportWorksheet == null && Workbook != null)
-                    vehicleManagerReportWorksheet = WorkbookUtilities.GetInternalSheet(Workbook, "wsData_Manager_Report");
+                    vehicleManagerReportWorksheet = WorkbookUtilities.GetInternalSheet(Workbook, Constants.VEHICLE_MANAGER_REPORT_WORKSHEET_INTERNAL_NAME);
                 return vehicleManagerReportWorksheet;
             }
         }
@@ -230,7 +230,7 @@ namespace ZenleZo.Common
             get
             {
                 if (vehicleSalesLeaderboardWorksheet == null && Workbook != null)
-                    vehicleSalesLeaderboardWorksheet = WorkbookUtilities.GetInternalSheet(Workbook, "wsData_VehicleSalesLeaderboard");
+                    vehicleSalesLeaderboardWorksheet = WorkbookUtilities.GetInternalSheet(Workbook, Constants.VEHICLE_SALES_LEADERBOARD_WORKSHEET_INTERNAL_NAME);
                 return vehicleSalesLeaderboardWorksheet;
             }
         }
@@ -240,7 +240,7 @@ namespace ZenleZo.Common
             get
             {
                 if (vehicleFinanceLeaderboardWorksheet == null && Workbook != null)
-                    vehicleFinanceLeaderboardWorksheet = WorkbookUtilities.GetInternalSheet(Workbook, "wsData_FI_Leaderboard");
+                    vehicleFinanceLeaderboardWorksheet = WorkbookUtilities.GetInternalSheet(Workbook, Constants.VEHICLE_FINANCE_LEADERBOARD_WORKSHEET_INTERNAL_NAME);
                 return vehicleFinanceLeaderboardWorksheet;
             }
         }
@@ -250,7 +250,7 @@ namespace ZenleZo.Common
             get
             {
                 if (citWorksheet == null && Workbook != null)
-                    citWorksheet = WorkbookUtilities.GetInternalSheet(Workbook, "wsData_Cit");
+                    citWorksheet = WorkbookUtilities.GetInternalSheet(Workbook, Constants.CIT_WORKSHEET_INTERNAL_NAME);
                 return citWorksheet;
             }
         }
@@ -260,7 +260,7 @@ namespace ZenleZo.Common
             get
             {
                 if (commissionPayrollWorksheet == null && Workbook != null)
-                    commissionPayrollWorksheet = WorkbookUtilities.GetInternalSheet(Workbook, "wsData_CommissionPayroll");
+                    commissionPayrollWorksheet = WorkbookUtilities.GetInternalSheet(Workbook, Constants.COMMISSION_PAYROLL_WORKSHEET_INTERNAL_NAME);
                 return commissionPayrollWorksheet;
             }
         }
@@ -270,7 +270,7 @@ namespace ZenleZo.Common
             get
             {
                 if (commissionDrilldowntWorksheet == null && Workbook != null)
-                    commissionDrilldowntWorksheet = WorkbookUtilities.GetInternalSheet(Workbook, "wsData_CommissionDrilldown");
+                    commissionDrilldowntWorksheet = WorkbookUtilities.GetInternalSheet(Workbook, Constants.COMMISSION_DRILLDOWN_WORKSHEET_INTERNAL_NAME);
                 return commissionDrilldowntWorksheet;
             }
         }
@@ -280,7 +280,7 @@ namespace ZenleZo.Common
             get
             {
                 if (vehicleGpDetailsWorksheet == null && Workbook != null)
-                    vehicleGpDetailsWorksheet = WorkbookUtilities.GetInternalSheet(Workbook, "wsData_GP_Details");
+                    vehicleGpDetailsWorksheet = WorkbookUtilities.GetInternalSheet(Workbook, Constants.VEHICLE_GP_DETAILS_WORKSHEET_INTERNAL_NAME);
                 return vehicleGpDetailsWorksheet;
             }
         }
@@ -290,7 +290,7 @@ namespace ZenleZo.Common
             get
             {
                 if (commissionPayrollPrintWorksheet == null && Workbook != null)
-                    commissionPayrollPrintWorksheet = WorkbookUtilities.GetInternalSheet(Workbook, "wsData_CommissionPayrollPrint");
+                    commissionPayrollPrintWorksheet = WorkbookUtilities.GetInternalSheet(Workbook, Constants.COMMISSION_PAYROLL_PRINT_WORKSHEET_INTERNAL_NAME);
                 return commissionPayrollPrintWorksheet;
             }
         }
@@ -300,7 +300,7 @@ namespace ZenleZo.Common
             get
             {
                 if (commissionDrilldownPrintWorksheet == null && Workbook != null)
-                    commissionDrilldownPrintWorksheet = WorkbookUtilities.GetInternalSheet(Workbook, "wsData_CommissionDrilldownPrint");
+                    commissionDrilldownPrintWorksheet = WorkbookUtilities.GetInternalSheet(Workbook, Constants.COMMISSION_DRILLDOWN_PRINT_WORKSHEET_INTERNAL_NAME);
                 return commissionDrilldownPrintWorksheet;
             }
         }
@@ -942,7 +942,7 @@ namespace ZenleZo.Common
                 {
                     if (HomeChartsWorksheet != null)
                         analyticsChartsStoresListObject = HomeChartsWorksheet.ListObjects
-                            .Cast<Excel.ListObject>().Where(lo => lo.Name == "Stores").FirstOrDefault();
+                            .Cast<Excel.ListObject>().Where(lo => lo.Name == Constants.ANALYTICS_STORES).FirstOrDefault();
                     else
                         analyticsChartsStoresListObject = null;
                 }
@@ -959,7 +959,7 @@ namespace ZenleZo.Common
                 {
                     if (HomeChartsWorksheet != null)
                         analyticsChartsVehicleSalesUnitsSoldListObject = HomeChartsWorksheet.ListObjects
-                          .Cast<Excel.ListObject>().Where(lo => lo.Name == "VehicleSalesUnitsSold").FirstOrDefault();
+                          .Cast<Excel.ListObject>().Where(lo => lo.Name == Constants.ANALYTICS_VH_UNITS_SOLD).FirstOrDefault();
                     else
                         analyticsChartsVehicleSalesUnitsSoldListObject = null;
                 }
@@ -976,7 +976,7 @@ namespace ZenleZo.Common
                 {
                     if (HomeChartsWorksheet != null)
                         analyticsChartsVehicleSalesUnitGrossProfitListObject = HomeChartsWorksheet.ListObjects
-                            .Cast<Excel.ListObject>().Where(lo => lo.Name == "VehicleSalesUnitGP").FirstOrDefault();
+                            .Cast<Excel.ListObject>().Where(lo => lo.Name == Constants.ANALYTICS_VH_UNIT_GP).FirstOrDefault();
                     else
                         analyticsChartsVehicleSalesUnitGrossProfitListObject = null;
                 }
@@ -993,7 +993,7 @@ namespace ZenleZo.Common
                 {
                     if (HomeChartsWorksheet != null)
                         analyticsChartsVehicleSalesUnitFIGrossProfitListObject = HomeChartsWorksheet.ListObjects
-                            .Cast<Excel.ListObject>().Where(lo => lo.Name == "VehicleSalesFIGP").FirstOrDefault();
+                            .Cast<Excel.ListObject>().Where(lo => lo.Name == Constants.ANALYTICS_VH_FI_GP).FirstOrDefault();
                     else
                         analyticsChartsVehicleSalesUnitFIGrossProfitListObject = null;
                 }
@@ -1010,7 +1010,7 @@ namespace ZenleZo.Common
                 {
                     if (HomeChartsWorksheet != null)
                         analyticsChartsInventoryGMListObject = HomeChartsWorksheet.ListObjects
-                          .Cast<Excel.ListObject>().Where(lo => lo.Name == "Inventory_GM").FirstOrDefault();
+                          .Cast<Excel.ListObject>().Where(lo => lo.Name == Constants.ANALYTICS_INVENTORY_GM).FirstOrDefault();
                     else
                         analyticsChartsInventoryGMListObject = null;
                 }
@@ -1027,7 +1027,7 @@ namespace ZenleZo.Common
                 {
                     if (HomeChartsWorksheet != null)
                         analyticsChartsInventoryPartsListObject = HomeChartsWorksheet.ListObjects
-                         .Cast<Excel.ListObject>().Where(lo => lo.Name == "Inventory_Parts").FirstOrDefault();
+                         .Cast<Excel.ListObject>().Where(lo => lo.Name == Constants.ANALYTICS_INVENTORY_PARTS).FirstOrDefault();
                     else
                         analyticsChartsInventoryPartsListObject = null;
                 }
@@ -1044,7 +1044,7 @@ namespace ZenleZo.Common
                 {
                     if (HomeChartsWorksheet != null)
                         analyticsChartsInventoryOnlineListObject = HomeChartsWorksheet.ListObjects
-                           .Cast<Excel.ListObject>().Where(lo => lo.Name == "Inventory_Online").FirstOrDefault();
+                           .Cast<Excel.ListObject>().Where(lo => lo.Name == Constants.ANALYTICS_INVENTORY_ONLINE).FirstOrDefault();
                     else
                         analyticsChartsInventoryOnlineListObject = null;
                 }
@@ -1061,7 +1061,7 @@ namespace ZenleZo.Common
                 {
                     if (HomeChartsWorksheet != null)
                         analyticsChartsInventoryServiceListObject = HomeChartsWorksheet.ListObjects
-                         .Cast<Excel.ListObject>().Where(lo => lo.Name == "Inventory_Service").FirstOrDefault();
+                         .Cast<Excel.ListObject>().Where(lo => lo.Name == Constants.ANALYTICS_INVENTORY_SERVICE).FirstOrDefault();
                     else
                         analyticsChartsInventoryServiceListObject = null;
                 }
@@ -1078,7 +1078,7 @@ namespace ZenleZo.Common
                 {
                     if (HomeChartsWorksheet != null)
                         analyticsChartsUnitsSoldListObject = HomeChartsWorksheet.ListObjects
-                            .Cast<Excel.ListObject>().Where(lo => lo.Name == "UnitsSold").FirstOrDefault();
+                            .Cast<Excel.ListObject>().Where(lo => lo.Name == Constants.ANALYTICS_UNITS_SOLD).FirstOrDefault();
                     else
                         analyticsChartsUnitsSoldListObject = null;
                 }
@@ -1095,7 +1095,7 @@ namespace ZenleZo.Common
                 {
                     if (HomeChartsWorksheet != null)
                         analyticsChartsTechnicianListObject = HomeChartsWorksheet.ListObjects
-                         .Cast<Excel.ListObject>().Where(lo => lo.Name == "Technician").FirstOrDefault();
+                         .Cast<Excel.ListObject>().Where(lo => lo.Name == Constants.ANALYTICS_TECHNICIAN).FirstOrDefault();
                     else
                         analyticsChartsTechnicianListObject = null;
                 }
@@ -1112,7 +1112,7 @@ namespace ZenleZo.Common
                 {
                     if (HomeChartsWorksheet != null)
                         analyticsChartsCitListObject = HomeChartsWorksheet.ListObjects
-                         .Cast<Excel.ListObject>().Where(lo => lo.Name == "CIT").FirstOrDefault();
+                         .Cast<Excel.ListObject>().Where(lo => lo.Name == Constants.ANALYTICS_CIT).FirstOrDefault();
                     else
                         analyticsChartsCitListObject = null;
                 }
